@@ -1,0 +1,2738 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SocialPlatforms;
+using System;
+
+public class RanScript4 : MonoBehaviour {
+
+    public GameObject Player4WonPanel;
+    int rowcheck = 0;
+    int rowcheck2 = 0;
+    int rowcheck3 = 0;
+    int earlycheck = 0;
+    int corners = 0;
+    int full = 0;
+    int odds;
+
+    bool but1selected = false;
+    bool but2selected = false;
+    bool but3selected = false;
+    bool but4selected = false;
+    bool but5selected = false;
+    bool but6selected = false;
+    bool but7selected = false;
+    bool but8selected = false;
+    bool but9selected = false;
+    bool but10selected = false;
+    bool but11selected = false;
+    bool but12selected = false;
+    bool but13selected = false;
+    bool but14selected = false;
+    bool but15selected = false;
+    bool but16selected = false;
+    bool but17selected = false;
+    bool but18selected = false;
+    bool but19selected = false;
+    bool but20selected = false;
+    bool but21selected = false;
+    bool but22selected = false;
+    bool but23selected = false;
+    bool but24selected = false;
+    bool but25selected = false;
+    bool but26selected = false;
+    bool but27selected = false;
+    public Text postext1;
+    public Text postext2;
+    public Text postext3;
+    public Text postext4;
+    public Text postext5;
+    public Text postext6;
+    public Text postext7;
+    public Text postext8;
+    public Text postext9;
+    public Text postext10;
+    public Text postext11;
+    public Text postext12;
+    public Text postext13;
+    public Text postext14;
+    public Text postext15;
+    public Text postext16;
+    public Text postext17;
+    public Text postext18;
+    public Text postext19;
+    public Text postext20;
+    public Text postext21;
+    public Text postext22;
+    public Text postext23;
+    public Text postext24;
+    public Text postext25;
+    public Text postext26;
+    public Text postext27;
+    public Button ButtonPos1;
+    public Button ButtonPos2;
+    public Button ButtonPos3;
+    public Button ButtonPos4;
+    public Button ButtonPos5;
+    public Button ButtonPos6;
+    public Button ButtonPos7;
+    public Button ButtonPos8;
+    public Button ButtonPos9;
+    public Button ButtonPos10;
+    public Button ButtonPos11;
+    public Button ButtonPos12;
+    public Button ButtonPos13;
+    public Button ButtonPos14;
+    public Button ButtonPos15;
+    public Button ButtonPos16;
+    public Button ButtonPos17;
+    public Button ButtonPos18;
+    public Button ButtonPos19;
+    public Button ButtonPos20;
+    public Button ButtonPos21;
+    public Button ButtonPos22;
+    public Button ButtonPos23;
+    public Button ButtonPos24;
+    public Button ButtonPos25;
+    public Button ButtonPos26;
+    public Button ButtonPos27;
+    public Button ButtonFirstRow;
+    public Button ButtonSecondRow;
+    public Button ButtonThirdRow;
+    public Button ButtonEarly;
+    public Button ButtonCorners;
+    public Button ButtonJaldi7;
+    public Button ButtonJaldi10;
+    public Button ButtonTwins1;
+    public Button ButtonTwins2;
+    public Button ButtonTwins3;
+    public Button ButtonOddBall;
+    public Button ButtonFull;
+
+    public int[] arrayofitems;
+
+    public GameObject icon1gold;
+    public GameObject icon2gold;
+    public GameObject icon3gold;
+    public GameObject icon4gold;
+    public GameObject icon5gold;
+    public GameObject icon6gold;
+    public GameObject icon7gold;
+    public GameObject icon8gold;
+    public GameObject icon9gold;
+    public GameObject icon10gold;
+    public GameObject icon11gold;
+    public GameObject icon12gold;
+    public GameObject icon13gold;
+    public GameObject icon14gold;
+    public GameObject icon15gold;
+    public GameObject icon16gold;
+    public GameObject icon17gold;
+    public GameObject icon18gold;
+    public GameObject icon19gold;
+    public GameObject icon20gold;
+    public GameObject icon21gold;
+    public GameObject icon22gold;
+    public GameObject icon23gold;
+    public GameObject icon24gold;
+    public GameObject icon25gold;
+    public GameObject icon26gold;
+    public GameObject icon27gold;
+    public bool icon1exists = false;
+    public bool icon2exists = false;
+    public bool icon3exists = false;
+    public bool icon4exists = false;
+    public bool icon5exists = false;
+    public bool icon6exists = false;
+    public bool icon7exists = false;
+    public bool icon8exists = false;
+    public bool icon9exists = false;
+    public bool icon10exists = false;
+    public bool icon11exists = false;
+    public bool icon12exists = false;
+    public bool icon13exists = false;
+    public bool icon14exists = false;
+    public bool icon15exists = false;
+    public bool icon16exists = false;
+    public bool icon17exists = false;
+    public bool icon18exists = false;
+    public bool icon19exists = false;
+    public bool icon20exists = false;
+    public bool icon21exists = false;
+    public bool icon22exists = false;
+    public bool icon23exists = false;
+    public bool icon24exists = false;
+    public bool icon25exists = false;
+    public bool icon26exists = false;
+    public bool icon27exists = false;
+    public GameObject popuppanel1;
+    public GameObject popuppanel2;
+    public GameObject popuppanel3;
+    public GameObject popuppanel4;
+    public GameObject popuppanel5;
+    public GameObject popuppanel6;
+    public GameObject popuppanel7;
+    public GameObject popuppanel8;
+    public GameObject popuppanel9;
+    public GameObject popuppanel10;
+    public GameObject popuppanel11;
+    public GameObject popuppanel12;
+    public Text popup1Text;
+    public GameObject boggyPanel;
+    int powerupcounter;
+    public Button powerupbutton;
+    public Text totalscoretext;
+    public Text firstrowscoretext;
+    public Text secondrowscoretext;
+    public Text thirdrowscoretext;
+    public Text earlyfivescoretext;
+    public Text fourcornersscoretext;
+    public Text fullhousescoretext;
+    public Text twins1scoretext;
+    public Text twins2scoretext;
+    public Text twins3scoretext;
+    public Text oddballscoretext;
+    public Text jaldi7scoretext;
+    public Text jaldi10scoretext;
+    public Text bonusgoldtext;
+    AudioSource toprowsound;
+    AudioSource middletowsound;
+    AudioSource bottomrowsound;
+    AudioSource cornerssound;
+    AudioSource early5sound;
+    AudioSource fullhousesound;
+    AudioSource jaldi7sound;
+    AudioSource jaldi10sound;
+    AudioSource oddballsound;
+    AudioSource twinssound;
+    public GameObject Claim4Panel4;
+
+    void Awake()
+    {
+        AudioSource[] myaudiosources;
+        myaudiosources = GetComponents<AudioSource>();
+        toprowsound = myaudiosources[0];
+        middletowsound = myaudiosources[1];
+        bottomrowsound = myaudiosources[2];
+        cornerssound = myaudiosources[3];
+        early5sound = myaudiosources[4];
+        fullhousesound = myaudiosources[5];
+        jaldi7sound = myaudiosources[6];
+        jaldi10sound = myaudiosources[7];
+        oddballsound = myaudiosources[8];
+        twinssound = myaudiosources[9];
+    }
+
+    // Use this for initialization
+    void Start () {
+
+        Player4WonPanel.gameObject.SetActive(false);
+
+        icon1gold.gameObject.SetActive(false);
+        icon2gold.gameObject.SetActive(false);
+        icon3gold.gameObject.SetActive(false);
+        icon4gold.gameObject.SetActive(false);
+        icon5gold.gameObject.SetActive(false);
+        icon6gold.gameObject.SetActive(false);
+        icon7gold.gameObject.SetActive(false);
+        icon8gold.gameObject.SetActive(false);
+        icon9gold.gameObject.SetActive(false);
+        icon10gold.gameObject.SetActive(false);
+        icon11gold.gameObject.SetActive(false);
+        icon12gold.gameObject.SetActive(false);
+        icon13gold.gameObject.SetActive(false);
+        icon14gold.gameObject.SetActive(false);
+        icon15gold.gameObject.SetActive(false);
+        icon16gold.gameObject.SetActive(false);
+        icon17gold.gameObject.SetActive(false);
+        icon18gold.gameObject.SetActive(false);
+        icon19gold.gameObject.SetActive(false);
+        icon20gold.gameObject.SetActive(false);
+        icon21gold.gameObject.SetActive(false);
+        icon22gold.gameObject.SetActive(false);
+        icon23gold.gameObject.SetActive(false);
+        icon24gold.gameObject.SetActive(false);
+        icon25gold.gameObject.SetActive(false);
+        icon26gold.gameObject.SetActive(false);
+        icon27gold.gameObject.SetActive(false);
+
+        but1selected = false;
+        but2selected = false;
+        but3selected = false;
+        but4selected = false;
+        but5selected = false;
+        but6selected = false;
+        but7selected = false;
+        but8selected = false;
+        but9selected = false;
+        but10selected = false;
+        but11selected = false;
+        but12selected = false;
+        but13selected = false;
+        but14selected = false;
+        but15selected = false;
+        but16selected = false;
+        but17selected = false;
+        but18selected = false;
+        but19selected = false;
+        but20selected = false;
+        but21selected = false;
+        but22selected = false;
+        but23selected = false;
+        but24selected = false;
+        but25selected = false;
+        but26selected = false;
+        but27selected = false;
+
+        GameControl.Firstrowallowed = true;
+        GameControl.Secondrowallowed = true;
+        GameControl.Thirdrowallowed = true;
+        GameControl.Earlyallowed = true;
+        GameControl.Cornersallowed = true;
+        GameControl.Fullallowed = true;
+        rowcheck = 0;
+        rowcheck2 = 0;
+        rowcheck3 = 0;
+        earlycheck = 0;
+        corners = 0;
+
+        createticket1();
+
+    }
+
+    // Update is called once per frame
+    void Update () {
+        
+    }
+    void createticket1()
+    {
+        randompositiongenerator();
+        assigningfunc();
+
+    }
+
+    public void randompositiongenerator() // lottery type number generator
+    {
+        GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().posrand1generate();
+        GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().firstcolumnrandomizer();
+    }  
+
+      void assigningfunc()
+    {
+        for (int j = 0; j < 5; j++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[j] == 1)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().firstcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList1.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val);
+                postext1.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val.ToString();
+
+            }
+        }
+        for (int k = 0; k < 5; k++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[k] == 2)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().secondcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList2.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val);
+                postext2.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val.ToString();
+            }
+        }
+        for (int l = 0; l < 5; l++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[l] == 3)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().thirdcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList3.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val);
+                postext3.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val.ToString();
+            }
+        }
+        for (int m = 0; m < 5; m++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[m] == 4)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().fourthcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList4.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val);
+                postext4.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val.ToString();
+            }
+        }
+        for (int n = 0; n < 5; n++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[n] == 5)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().fifthcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList5.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val);
+                postext5.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val.ToString();
+            }
+        }
+        for (int p = 0; p < 5; p++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[p] == 6)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().sixthcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList6.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val);
+                postext6.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val.ToString();
+            }
+        }
+        for (int q = 0; q < 5; q++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[q] == 7)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().seventhcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList7.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val);
+                postext7.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val.ToString();
+            }
+        }
+        for (int r = 0; r < 5; r++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[r] == 8)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().eighthcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList8.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val);
+                postext8.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val.ToString();
+            }
+        }
+        for (int s = 0; s < 5; s++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().FirstRowPositions[s] == 9)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().ninthcolumnrandomizer1();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList9.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val);
+                postext9.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val.ToString();
+            }
+        }
+        for (int t = 0; t < 5; t++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[t] == 1)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().firstcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList1.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val);
+                postext10.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val.ToString();
+            }
+        }
+        for (int u = 0; u < 5; u++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[u] == 2)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().secondcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList2.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val);
+                postext11.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val.ToString();
+            }
+        }
+        for (int v = 0; v < 5; v++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[v] == 3)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().thirdcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList3.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val);
+                postext12.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val.ToString();
+            }
+        }
+        for (int w = 0; w < 5; w++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[w] == 4)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().fourthcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList4.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val);
+                postext13.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val.ToString();
+            }
+        }
+        for (int x = 0; x < 5; x++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[x] == 5)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().fifthcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList5.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val);
+                postext14.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val.ToString();
+            }
+        }
+        for (int y = 0; y < 5; y++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[y] == 6)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().sixthcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList6.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val);
+                postext15.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val.ToString();
+            }
+        }
+        for (int z = 0; z < 5; z++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[z] == 7)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().seventhcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList7.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val);
+                postext16.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val.ToString();
+            }
+        }
+        for (int aa = 0; aa < 5; aa++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[aa] == 8)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().eighthcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList8.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val);
+                postext17.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val.ToString();
+            }
+        }
+        for (int ab = 0; ab < 5; ab++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().SecondRowPositions[ab] == 9)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().ninthcolumnrandomizer2();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList9.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val);
+                postext18.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val.ToString();
+            }
+        }
+        for (int ac = 0; ac < 5; ac++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ac] == 1)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().firstcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList1.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val);
+                postext19.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val.ToString();
+            }
+        }
+        for (int ad = 0; ad < 5; ad++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ad] == 2)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().secondcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList2.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val);
+                postext20.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val.ToString();
+            }
+        }
+        for (int ae = 0; ae < 5; ae++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ae] == 3)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().thirdcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList3.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val);
+                postext21.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val.ToString();
+            }
+        }
+        for (int af = 0; af < 5; af++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[af] == 4)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().fourthcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList4.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val);
+                postext22.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val.ToString();
+            }
+        }
+        for (int ag = 0; ag < 5; ag++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ag] == 5)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().fifthcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList5.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val);
+                postext23.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val.ToString();
+            }
+        }
+        for (int ah = 0; ah < 5; ah++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ah] == 6)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().sixthcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList6.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val);
+                postext24.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val.ToString();
+            }
+        }
+        for (int ai = 0; ai < 5; ai++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ai] == 7)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().seventhcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList7.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val);
+                postext25.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val.ToString();
+            }
+        }
+        for (int aj = 0; aj < 5; aj++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[aj] == 8)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().eighthcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList8.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val);
+                postext26.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val.ToString();
+            }
+        }
+        for (int ak = 0; ak < 5; ak++)
+        {
+            if (GameObject.Find("PositionGenerator4").GetComponent<PositionGenerator4>().ThirdRowPositions[ak] == 9)
+            {
+                GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().ninthcolumnrandomizer3();
+                GameObject.Find("ColumnList").GetComponent<ColumnList>().ColumnList9.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val);
+                postext27.text = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val.ToString();
+            }
+        }
+    } // function for assigning random values to all the ticket positions
+
+    void powerupincrementer()
+    {
+        powerupcounter++;
+        Debug.Log(powerupcounter);
+        if (powerupcounter == 3)
+        {
+            powerupbutton.gameObject.SetActive(true);
+            powerupcounter = 0;
+
+        }
+
+    }
+
+    public void pos1buttonclick()//pos1 button clicked
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val == 0)
+        {
+            return;
+        }
+        else
+        {
+           if (but1selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but1selected = true;
+                        ButtonPos1.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if(icon1exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                } 
+            } 
+           else
+            {
+                return;
+            } 
+        } 
+        
+    }
+
+    public void pos2buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but2selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but2selected = true;
+                        ButtonPos2.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon2exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+
+    }
+
+    public void pos3buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but3selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but3selected = true;
+                        ButtonPos3.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon3exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos4buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but4selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but4selected = true;
+                        ButtonPos4.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon4exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos5buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but5selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but5selected = true;
+                        ButtonPos5.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon5exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos6buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but6selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but6selected = true;
+                        ButtonPos6.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon6exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos7buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but7selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but7selected = true;
+                        ButtonPos7.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon7exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos8buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but8selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but8selected = true;
+                        ButtonPos8.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon8exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos9buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but9selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but9selected = true;
+                        ButtonPos9.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon9exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos10buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but10selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but10selected = true;
+                        ButtonPos10.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                        if (icon10exists)
+                        {
+                            Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos11buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but11selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but11selected = true;
+                        ButtonPos11.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos12buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but12selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but12selected = true;
+                        ButtonPos12.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos13buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but13selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but13selected = true;
+                        ButtonPos13.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos14buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but14selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but14selected = true;
+                        ButtonPos14.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos15buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but15selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but15selected = true;
+                        ButtonPos15.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos16buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but16selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but16selected = true;
+                        ButtonPos16.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos17buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but17selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but17selected = true;
+                        ButtonPos17.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos18buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but18selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but18selected = true;
+                        ButtonPos18.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos19buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but19selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but19selected = true;
+                        ButtonPos19.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos20buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but20selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but20selected = true;
+                        ButtonPos20.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos21buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but21selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but21selected = true;
+                        ButtonPos21.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos22buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but22selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but22selected = true;
+                        ButtonPos22.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos23buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but23selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but23selected = true;
+                        ButtonPos23.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos24buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but24selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but24selected = true;
+                        ButtonPos24.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos25buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but25selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but25selected = true;
+                        ButtonPos25.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos26buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but26selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but26selected = true;
+                        ButtonPos26.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+    public void pos27buttonclick()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val == 0)
+        {
+            return;
+        }
+        else
+        {
+            
+            if (but27selected == false)
+            {
+                for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i])
+                    {
+                        but27selected = true;
+                        ButtonPos27.GetComponent<Image>().color = (Color.green);
+                        powerupincrementer();
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+        }
+    }
+
+
+
+    //////////////////// CLAIM CHECKS /////////////////
+
+
+    void claim1checker()
+    {
+        for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+        {
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but1selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but2selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but3selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but4selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but5selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but6selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but7selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but8selected)
+            {
+                rowcheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but9selected)
+            {
+                rowcheck++;
+            }
+        }
+    }
+
+    void claim2checker()
+    {
+        for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+        {
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but10selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but11selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but12selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but13selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but14selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but15selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but16selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but17selected)
+            {
+                rowcheck2++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but18selected)
+            {
+                rowcheck2++;
+            }
+        }
+    }
+
+    void claim3checker()
+    {
+        for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+        {
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but19selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but20selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but21selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but22selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but23selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but24selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but25selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but26selected)
+            {
+                rowcheck3++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but27selected)
+            {
+                rowcheck3++;
+            }
+        }
+    }
+
+    int claim4checker()
+    {
+        for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+        {
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but1selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but2selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but3selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but4selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but5selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but6selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but7selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but8selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but9selected)
+            {
+                earlycheck++;
+            }
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but10selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but11selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but12selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but13selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but14selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but15selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but16selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but17selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but18selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but19selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but20selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but21selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but22selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but23selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but24selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but25selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but26selected)
+            {
+                earlycheck++;
+            }
+
+            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but27selected)
+            {
+                earlycheck++;
+            }
+
+        }
+        return earlycheck;
+    }
+
+    void claim5checker()
+    {
+        for (int i = 0; i < GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Count; i++)
+        {
+
+            if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val == 0)
+            {
+                if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val == 0)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val == 0)
+                    {
+                        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val == 0)
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but5selected)
+                            {
+                                corners++;
+                            }
+                        }
+                        else
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but4selected)
+                            {
+                                corners++;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but3selected)
+                        {
+                            corners++;
+                        }
+                    }
+                }
+                else
+                {
+                    if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but2selected)
+                    {
+                        corners++;
+                    }
+                }
+            }
+            else
+            {
+                if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but1selected)
+                {
+                    corners++;
+                }
+            }
+
+            if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val == 0)
+            {
+                if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val == 0)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val == 0)
+                    {
+                        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val == 0)
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but5selected)
+                            {
+                                corners++;
+                            }
+                        }
+                        else
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but6selected)
+                            {
+                                corners++;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but7selected)
+                        {
+                            corners++;
+                        }
+                    }
+                }
+                else
+                {
+                    if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but8selected)
+                    {
+                        corners++;
+                    }
+                }
+            }
+            else
+            {
+                if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but9selected)
+                {
+                    corners++;
+                }
+            }
+
+            if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val == 0)
+            {
+                if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val == 0)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val == 0)
+                    {
+                        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val == 0)
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but23selected)
+                            {
+                                corners++;
+                            }
+                        }
+                        else
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but22selected)
+                            {
+                                corners++;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but21selected)
+                        {
+                            corners++;
+                        }
+                    }
+                }
+                else
+                {
+                    if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but20selected)
+                    {
+                        corners++;
+                    }
+                }
+            }
+            else
+            {
+                if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but19selected)
+                {
+                    corners++;
+                }
+            }
+
+            if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val == 0)
+            {
+                if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val == 0)
+                {
+                    if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val == 0)
+                    {
+                        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val == 0)
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but23selected)
+                            {
+                                corners++;
+                            }
+                        }
+                        else
+                        {
+                            if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but24selected)
+                            {
+                                corners++;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but25selected)
+                        {
+                            corners++;
+                        }
+                    }
+                }
+                else
+                {
+                    if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but26selected)
+                    {
+                        corners++;
+                    }
+                }
+            }
+            else
+            {
+                if ((GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val == GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew[i]) && but27selected)
+                {
+                    corners++;
+                }
+            }
+        }
+    }
+
+    public void claim1popupclick()
+    {
+        popup1Text.text = "Are you sure you want to claim Top Row";
+        popuppanel1.gameObject.SetActive(false);
+        claim1checker();
+        if (rowcheck == 5)
+        {
+            toprowsound.Play();
+            Debug.Log("Claimed First Row");
+            ButtonFirstRow.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonFirstRow.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonFirstRow.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonFirstRow.GetComponent<Image>().color = (Color.red);
+            Scores.firstrowscore = Scores.firstrowscore + GameObject.Find("Scores").GetComponent<Scores>().FirstRowClaimScores;
+            GameControl.Firstrowallowed = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        rowcheck = 0;
+    }
+
+    public void closeclaim1popup()
+    {
+        popuppanel1.gameObject.SetActive(false);
+    }
+
+    public void claim1buttonclick()
+    {
+        if (GameControl.Firstrowallowed)
+        {
+            popuppanel1.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void claim2popupclick()
+    {
+        claim2checker();
+        popuppanel2.gameObject.SetActive(false);
+        if (rowcheck2 == 5)
+        {
+            middletowsound.Play();
+            Debug.Log("Claimed Second Row");
+            ButtonSecondRow.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonSecondRow.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonSecondRow.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonSecondRow.GetComponent<Image>().color = (Color.red);
+            Scores.secondrowscore = Scores.secondrowscore + GameObject.Find("Scores").GetComponent<Scores>().SecondRowClaimScore;
+            GameControl.Secondrowallowed = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        rowcheck2 = 0;
+    }
+
+    public void claim2buttonclick()
+    {
+        if (GameControl.Secondrowallowed)
+        {
+            popuppanel2.gameObject.SetActive(true);
+        }
+    }
+
+    public void closeclaim2popup()
+    {
+        popuppanel2.gameObject.SetActive(false);
+    }
+    
+    public void claim3popupclick()
+    {
+        claim3checker();
+        popuppanel3.gameObject.SetActive(false);
+        if (rowcheck3 == 5)
+        {
+            bottomrowsound.Play();
+            Debug.Log("Claimed Third Row");
+            ButtonThirdRow.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonThirdRow.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonThirdRow.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonThirdRow.GetComponent<Image>().color = (Color.red);
+            Scores.thirdrowscore = Scores.thirdrowscore + GameObject.Find("Scores").GetComponent<Scores>().ThirdRowClaimScore;
+            GameControl.Thirdrowallowed = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        rowcheck3 = 0;
+    }
+
+    public void claim3buttonclick()
+    {
+        if (GameControl.Thirdrowallowed)
+        {
+            popuppanel3.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim3popup()
+    {
+        popuppanel3.gameObject.SetActive(false);
+    }
+
+    public void claim4popupclick()
+    {
+        popuppanel4.gameObject.SetActive(false);
+        claim4checker();
+        if (earlycheck >= 5)
+        {
+            early5sound.Play();
+            ButtonEarly.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonEarly.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonEarly.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonEarly.GetComponent<Image>().color = (Color.red);
+            Scores.early5score = Scores.early5score + GameObject.Find("Scores").GetComponent<Scores>().Early5ClaimScore;
+            GameControl.Earlyallowed = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        earlycheck = 0;
+    }
+
+    public void claim4buttonclick()
+    {
+        if (GameControl.Earlyallowed)
+        {
+            popuppanel4.gameObject.SetActive(true);
+        } 
+    }
+
+    public void closeclaim4popup()
+    {
+        popuppanel4.gameObject.SetActive(false);
+    }
+
+    public void claim5popupclick()
+    {
+        popuppanel5.gameObject.SetActive(false);
+        claim5checker();
+        if (corners == 4)
+        {
+            cornerssound.Play();
+            ButtonCorners.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonCorners.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonCorners.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonCorners.GetComponent<Image>().color = (Color.red);
+            Scores.cornerscore = Scores.cornerscore + GameObject.Find("Scores").GetComponent<Scores>().FourCornersClaimScore;
+            GameControl.Cornersallowed = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        corners = 0;
+    }
+
+    public void claim5buttonclick()
+    {
+        if (GameControl.Cornersallowed)
+        {
+            popuppanel5.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim5popup()
+    {
+        popuppanel5.gameObject.SetActive(false);
+    }
+
+    public void claim6popupclick()
+    {
+        popuppanel6.gameObject.SetActive(false);
+        claim4checker();
+        if (earlycheck == 15)
+        {
+            fullhousesound.Play();
+            ButtonFull.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonFull.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonFull.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonFull.GetComponent<Image>().color = (Color.red);
+            GameControl.Fullallowed = false;
+            Debug.Log("PLAYER WON");
+            Scores.fullscore = Scores.fullscore + GameObject.Find("Scores").GetComponent<Scores>().FullClaimScore;
+            Scores.playerscore = (Scores.firstrowscore) + (Scores.secondrowscore) + (Scores.thirdrowscore) + (Scores.early5score) +
+                                 (Scores.cornerscore) + (Scores.fullscore) + (Scores.jaldi7score) + (Scores.jaldi10score) +
+                                 (Scores.twins1score) + (Scores.twins2score) + (Scores.twins3score) + (Scores.oddscore) + (Scores.goldpowerscore);
+            Player4WonPanel.gameObject.SetActive(true);
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().num = 90;
+            firstrowscoretext.text = "Top Row Score " + Scores.firstrowscore.ToString();
+            secondrowscoretext.text = "Middle Row Score " + Scores.secondrowscore.ToString();
+            thirdrowscoretext.text = "Bottom Row Score " + Scores.thirdrowscore.ToString();
+            earlyfivescoretext.text = "Early 5 Score " + Scores.early5score.ToString();
+            fourcornersscoretext.text = "4 Corner Score " + Scores.cornerscore.ToString();
+            fullhousescoretext.text = "Full House Score " + Scores.fullscore.ToString();
+            jaldi7scoretext.text = "Jaldi7 Score " + Scores.jaldi7score.ToString();
+            jaldi10scoretext.text = "Jaldi10 Score " + Scores.jaldi10score.ToString();
+            twins1scoretext.text = "Twins1 Score " + Scores.twins1score.ToString();
+            twins2scoretext.text = "Twins2 Score " + Scores.twins2score.ToString();
+            twins3scoretext.text = "Twins3 Score " + Scores.twins3score.ToString();
+            oddballscoretext.text = "Oddball Score " + Scores.oddscore.ToString();
+            totalscoretext.text = "You have won " + Scores.playerscore.ToString();
+            bonusgoldtext.text = "Bonus Score " + Scores.goldpowerscore.ToString();
+
+            Claim4Panel4.gameObject.SetActive(false);
+
+            StartCoroutine(sendscoretoweb());
+            Debug.Log(GameObject.Find("Scores").GetComponent<Scores>().AIScores[0] + "Total Scoreai1");
+            Debug.Log(GameObject.Find("Scores").GetComponent<Scores>().AIScores[1] + "Total Scoreai2");
+            Debug.Log(GameObject.Find("Scores").GetComponent<Scores>().AIScores[2] + "Total Scoreai3");
+            Debug.Log(GameObject.Find("Scores").GetComponent<Scores>().AIScores[3] + "Total Scoreai4");
+            Debug.Log(GameObject.Find("Scores").GetComponent<Scores>().AIScores[4] + "Total Scoreai15");
+
+
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+        }
+        earlycheck = 0;
+    }
+
+    public void claim6buttonclick()
+    {
+        if (GameControl.Fullallowed)
+        {
+            popuppanel6.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim6popup()
+    {
+        popuppanel6.gameObject.SetActive(false);
+    }
+
+    public void claim7popupclick()
+    {
+        popuppanel7.gameObject.SetActive(false);
+        claim4checker();
+        if (earlycheck >= 7)
+        {
+            jaldi7sound.Play();
+            ButtonJaldi7.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonJaldi7.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonJaldi7.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonJaldi7.GetComponent<Image>().color = (Color.red);
+            Scores.jaldi7score = Scores.jaldi7score + GameObject.Find("Scores").GetComponent<Scores>().Jaldi7Score;
+            GameControl.Jaldi7 = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        earlycheck = 0;
+    }
+
+    public void claim7buttonclick()
+    {
+        if (GameControl.Jaldi7)
+        {
+            popuppanel7.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim7popup()
+    {
+        popuppanel7.gameObject.SetActive(false);
+    }
+
+    public void claim8popupclick()
+    {
+        popuppanel8.gameObject.SetActive(false);
+        claim4checker();
+        if (earlycheck >= 10)
+        {
+            jaldi10sound.Play();
+            ButtonJaldi10.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonJaldi10.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonJaldi10.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonJaldi10.GetComponent<Image>().color = (Color.red);
+            Scores.jaldi10score = Scores.jaldi10score + GameObject.Find("Scores").GetComponent<Scores>().Jaldi10Score;
+            GameControl.Jaldi10 = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        earlycheck = 0;
+    }
+
+    public void claim8buttonclick()
+    {
+        if (GameControl.Jaldi10)
+        {
+            popuppanel8.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim8popup()
+    {
+        popuppanel8.gameObject.SetActive(false);
+    }
+
+    public void claim9popupclick()
+    {
+    popuppanel9.gameObject.SetActive(false);
+    claim1checker();
+    claim2checker();
+        if (rowcheck == 5 && rowcheck2 == 5)
+        {
+            twinssound.Play();
+            Debug.Log("Claimed Twins1");
+            ButtonTwins1.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonTwins1.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonTwins1.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonTwins1.GetComponent<Image>().color = (Color.red);
+            Scores.twins1score = Scores.twins1score + GameObject.Find("Scores").GetComponent<Scores>().Twins1Score;
+            GameControl.Twins1 = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        rowcheck = 0;
+        rowcheck2 = 0;
+    }
+
+    public void claim9buttonclick()
+    {
+        if (GameControl.Twins1)
+        {
+            popuppanel9.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim9popup()
+    {
+        popuppanel9.gameObject.SetActive(false);
+    }
+
+    public void claim10popupclick()
+    {
+        popuppanel10.gameObject.SetActive(false);
+        claim2checker();
+        claim3checker();
+        if (rowcheck2 == 5 && rowcheck3 == 5)
+        {
+            twinssound.Play();
+            Debug.Log("Claimed Twins2");
+            ButtonTwins2.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonTwins2.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonTwins2.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonTwins2.GetComponent<Image>().color = (Color.red);
+            Scores.twins2score = Scores.twins2score + GameObject.Find("Scores").GetComponent<Scores>().Twins2Score;
+            GameControl.Twins2 = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        rowcheck2 = 0;
+        rowcheck3 = 0;
+    }
+
+    public void claim10buttonclick()
+    {
+        if (GameControl.Twins2)
+        {
+            popuppanel10.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim10popup()
+    {
+        popuppanel10.gameObject.SetActive(false);
+    }
+
+    public void claim11popupclick()
+    {
+        popuppanel11.gameObject.SetActive(false);
+        claim1checker();
+        claim3checker();
+        if (rowcheck == 5 && rowcheck3 == 5)
+        {
+            twinssound.Play();
+            Debug.Log("Claimed Twins3");
+            ButtonTwins3.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonTwins3.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonTwins3.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonTwins3.GetComponent<Image>().color = (Color.red);
+            Scores.twins3score = Scores.twins3score + GameObject.Find("Scores").GetComponent<Scores>().Twins3Score;
+            GameControl.Twins3 = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim");
+        }
+        rowcheck = 0;
+        rowcheck3 = 0;
+    }
+
+    public void claim11buttonclick()
+    {
+        if (GameControl.Twins3)
+        {
+            popuppanel11.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim11popup()
+    {
+        popuppanel11.gameObject.SetActive(false);
+    }
+
+    public void claim12popupclick()
+    {
+        popuppanel12.gameObject.SetActive(false);
+        claim4checker();
+        if (earlycheck >= 8) 
+        {
+            oddballsound.Play();
+            Debug.Log("Claimed Odds" + odds);
+            ButtonOddBall.GetComponent<Image>().color = (Color.green);
+            GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonOddBall.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonOddBall.GetComponent<Image>().color = (Color.red);
+            GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonOddBall.GetComponent<Image>().color = (Color.red);
+            Scores.oddscore = Scores.oddscore + GameObject.Find("Scores").GetComponent<Scores>().OddScore;
+            GameControl.Odd = false;
+        }
+        else
+        {
+            boggyPanel.gameObject.SetActive(true);
+            Debug.Log("Wrong Claim" + odds);
+        }
+        earlycheck = 0;
+    }
+
+    public void claim12buttonclick()
+    {
+        if (GameControl.Odd)
+        {
+            popuppanel12.gameObject.SetActive(true);
+        }
+        
+    }
+
+    public void closeclaim12popup()
+    {
+        popuppanel12.gameObject.SetActive(false);
+    }
+
+    public void powerup()
+    {
+
+        int result = UnityEngine.Random.Range(1, 3);
+        if(result == 1)
+        {
+            goldpowerup();
+        }
+        else
+        {
+            numberdestroyer();
+        }
+        
+    }
+
+    void goldpowerup()
+    {
+        if(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val != 0 && but1selected == false)
+        {
+            icon1gold.gameObject.SetActive(true);
+            icon1exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val != 0 && but27selected == false)
+        {
+            icon27gold.gameObject.SetActive(true);
+            icon27exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val != 0 && but2selected == false)
+        {
+            icon2gold.gameObject.SetActive(true);
+            icon2exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val != 0 && but26selected == false)
+        {
+            icon26gold.gameObject.SetActive(true);
+            icon26exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val != 0 && but3selected == false)
+        {
+            icon3gold.gameObject.SetActive(true);
+            icon3exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val != 0 && but25selected == false)
+        {
+            icon25gold.gameObject.SetActive(true);
+            icon25exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val != 0 && but4selected == false)
+        {
+            icon4gold.gameObject.SetActive(true);
+            icon4exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val != 0 && but24selected == false)
+        {
+            icon24gold.gameObject.SetActive(true);
+            icon24exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val != 0 && but5selected == false)
+        {
+            icon5gold.gameObject.SetActive(true);
+            icon5exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val != 0 && but23selected == false)
+        {
+            icon23gold.gameObject.SetActive(true);
+            icon23exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val != 0 && but6selected == false)
+        {
+            icon6gold.gameObject.SetActive(true);
+            icon6exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val != 0 && but22selected == false)
+        {
+            icon22gold.gameObject.SetActive(true);
+            icon22exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val != 0 && but7selected == false)
+        {
+            icon7gold.gameObject.SetActive(true);
+            icon7exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val != 0 && but21selected == false)
+        {
+            icon21gold.gameObject.SetActive(true);
+            icon21exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val != 0 && but8selected == false)
+        {
+            icon8gold.gameObject.SetActive(true);
+            icon8exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val != 0 && but20selected == false)
+        {
+            icon20gold.gameObject.SetActive(true);
+            icon20exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val != 0 && but9selected == false)
+        {
+            icon9gold.gameObject.SetActive(true);
+            icon9exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val != 0 && but19selected == false)
+        {
+            icon19gold.gameObject.SetActive(true);
+            icon19exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val != 0 && but10selected == false)
+        {
+            icon10gold.gameObject.SetActive(true);
+            icon10exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val != 0 && but18selected == false)
+        {
+            icon18gold.gameObject.SetActive(true);
+            icon18exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val != 0 && but11selected == false)
+        {
+            icon11gold.gameObject.SetActive(true);
+            icon11exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val != 0 && but17selected == false)
+        {
+            icon17gold.gameObject.SetActive(true);
+            icon17exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val != 0 && but12selected == false)
+        {
+            icon12gold.gameObject.SetActive(true);
+            icon12exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val != 0 && but16selected == false)
+        {
+            icon16gold.gameObject.SetActive(true);
+            icon16exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val != 0 && but13selected == false)
+        {
+            icon13gold.gameObject.SetActive(true);
+            icon13exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val != 0 && but15selected == false)
+        {
+            icon15gold.gameObject.SetActive(true);
+            icon15exists = true;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val != 0 && but14selected == false)
+        {
+            icon14gold.gameObject.SetActive(true);
+            icon14exists = true;
+        }
+
+    }
+
+    void numberdestroyer()
+    {
+        if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val != 0 && but1selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();        
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val);
+            but1selected = true;
+            ButtonPos1.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val != 0 && but27selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val);
+            but27selected = true;
+            ButtonPos27.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val != 0 && but2selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val);
+            but2selected = true;
+            ButtonPos2.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val != 0 && but26selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val);
+            but26selected = true;
+            ButtonPos26.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val != 0 && but3selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val);
+            but3selected = true;
+            ButtonPos3.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val != 0 && but25selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val);
+            but25selected = true;
+            ButtonPos25.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val != 0 && but4selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val);
+            but4selected = true;
+            ButtonPos4.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val != 0 && but24selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val);
+            but24selected = true;
+            ButtonPos24.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val != 0 && but5selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val);
+            but5selected = true;
+            ButtonPos5.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val != 0 && but23selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val);
+            but23selected = true;
+            ButtonPos23.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val != 0 && but6selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val);
+            but6selected = true;
+            ButtonPos6.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val != 0 && but22selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val);
+            but22selected = true;
+            ButtonPos22.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val != 0 && but7selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val);
+            but7selected = true;
+            ButtonPos7.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val != 0 && but21selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val);
+            but21selected = true;
+            ButtonPos21.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val != 0 && but8selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val);
+            but8selected = true;
+            ButtonPos8.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val != 0 && but20selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val);
+            but20selected = true;
+            ButtonPos20.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val != 0 && but9selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val);
+            but9selected = true;
+            ButtonPos9.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val != 0 && but19selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val);
+            but19selected = true;
+            ButtonPos19.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val != 0 && but10selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val);
+            but10selected = true;
+            ButtonPos10.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val != 0 && but18selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val);
+            but18selected = true;
+            ButtonPos18.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val != 0 && but11selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val);
+            but11selected = true;
+            ButtonPos11.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val != 0 && but17selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val);
+            but17selected = true;
+            ButtonPos17.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val != 0 && but12selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val);
+            but12selected = true;
+            ButtonPos12.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val != 0 && but16selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val);
+            but16selected = true;
+            ButtonPos16.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val != 0 && but13selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val);
+            but13selected = true;
+            ButtonPos13.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val != 0 && but15selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val);
+            but15selected = true;
+            ButtonPos15.GetComponent<Image>().color = Color.green;
+        }
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val != 0 && but14selected == false)
+        {
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand = GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val;
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Add(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val);
+            but14selected = true;
+            ButtonPos14.GetComponent<Image>().color = Color.green;
+        }
+
+        
+
+    }
+
+
+
+
+
+
+    private IEnumerator sendscoretoweb()
+    {
+        string username = GameManager.username;
+        string tambolacoinsearned = "0";
+        string goldearned = Scores.playerscore.ToString();
+        string noofrewards = "1";
+        string gametype = "regular";
+        string winstatus = "won";
+        string response_url = "http://scores.example/admin/results/update_user_data";
+
+        WWWForm form = new WWWForm();
+        form.AddField("username1", username);
+        form.AddField("goldreward", goldearned);
+        form.AddField("tambolareward", tambolacoinsearned);
+        form.AddField("noofrewards", noofrewards);
+        form.AddField("gametype", gametype);
+        form.AddField("winstatus", winstatus);
+
+        WWW download1 = new WWW(response_url, form);
+        yield return download1;
+        string answer = download1.text.ToString();
+        string[] splitting = answer.Split(new char[] { '#' });
+        GameManager.gold = int.Parse(splitting[0]);
+        GameManager.tambolacoins = int.Parse(splitting[1]);
+        GameManager.streak = int.Parse(splitting[2]);
+        GameManager.rewards = int.Parse(splitting[3]);
+        GameManager.tambolaplayed = int.Parse(splitting[4]);
+        GameManager.cricketplayed = int.Parse(splitting[5]);
+
+    }
+}
