@@ -1604,8 +1604,7 @@ public void positionverifier(int x)
 					GameObject.Find ("Canvas3").GetComponent <RanScript3> ().ButtonOddBall.GetComponent<Image> ().color = Color.red;
 					GameObject.Find ("Canvas4").GetComponent <RanScript4> ().ButtonOddBall.GetComponent<Image> ().color = Color.red;
 				}
-				Scores.twins1score = Scores.twins1score + GameObject.Find ("Scores").GetComponent <Scores> ().Twins1Score;
-				GameControl.Twins1 = false;
+				GameControl.Odd = false;
 				OddPusher ();
 			}
 			rowcheck = 0;

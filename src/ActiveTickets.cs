@@ -750,7 +750,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode1.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost1.text = ticketdetails[1];
 
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
@@ -767,7 +767,7 @@ public class ActiveTickets : MonoBehaviour
 			ticketsubdetails.Add(splitting[x]);
 		}
 		Debug.Log("ticketsubdetails [22] for first ticket" + ticketsubdetails[22]);
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -781,7 +781,7 @@ public class ActiveTickets : MonoBehaviour
 			}
 
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -823,7 +823,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode2.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost2.text = ticketdetails[1];
 
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
@@ -839,7 +839,7 @@ public class ActiveTickets : MonoBehaviour
 			ticketsubdetails.Add(splitting[x]);
 			Debug.Log(ticketsubdetails[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -852,7 +852,7 @@ public class ActiveTickets : MonoBehaviour
 				status2.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -891,7 +891,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode3.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost3.text = ticketdetails[1];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
@@ -904,7 +904,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splitting[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -917,7 +917,7 @@ public class ActiveTickets : MonoBehaviour
 				status3.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -955,7 +955,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode4.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost4.text = ticketdetails[1];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
@@ -968,7 +968,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splitting[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -982,7 +982,7 @@ public class ActiveTickets : MonoBehaviour
 				status4.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -1019,7 +1019,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode5.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost5.text = ticketdetails[1];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
@@ -1032,7 +1032,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splitting[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -1045,7 +1045,7 @@ public class ActiveTickets : MonoBehaviour
 				status5.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -1083,7 +1083,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode6.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost6.text = ticketdetails[1];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
@@ -1096,7 +1096,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splitting[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -1109,7 +1109,7 @@ public class ActiveTickets : MonoBehaviour
 				status6.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -1136,7 +1136,7 @@ public class ActiveTickets : MonoBehaviour
 			ticketdetails.Add(splitting[i]);
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Match7.text = ticketdetails[2];
 		Date7Text.text = ticketdetails[7];
 		MatchNameText.text = ticketdetails[2];
@@ -1161,7 +1161,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splittings[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -1174,7 +1174,7 @@ public class ActiveTickets : MonoBehaviour
 				status7.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -1212,7 +1212,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode8.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost8.text = ticketdetails[1];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
@@ -1226,7 +1226,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splittings[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -1239,7 +1239,7 @@ public class ActiveTickets : MonoBehaviour
 				status8.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -1276,7 +1276,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode9.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost9.text = ticketdetails[1];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
@@ -1289,7 +1289,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splittings[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -1302,7 +1302,7 @@ public class ActiveTickets : MonoBehaviour
 				status9.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{
@@ -1340,7 +1340,7 @@ public class ActiveTickets : MonoBehaviour
 			Mode10.text = "live";
 		}
 		GameManager.savedgoldorcoins = ticketdetails[5];
-		GameManager.savednocells = int.Parse(ticketdetails[4]);
+		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Cost10.text = ticketdetails[1];
 
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
@@ -1354,7 +1354,7 @@ public class ActiveTickets : MonoBehaviour
 		{
 			ticketsubdetails.Add(splittings[x]);
 		}
-		if (GameManager.savednocells == 12)
+		if (nocells == 12)
 		{
 			if (ticketsubdetails[22] == "1")
 			{
@@ -1367,7 +1367,7 @@ public class ActiveTickets : MonoBehaviour
 				status10.text = "Active";
 			}
 		}
-		else if (GameManager.savednocells == 15)
+		else if (nocells == 15)
 		{
 			if (ticketsubdetails[25] == "1")
 			{

@@ -1690,7 +1690,7 @@ public class DataGetter2 : MonoBehaviour
                                     goldreward = matchrewardhattrick;
                                     multipliertext.text = "70% Cashback";
                                     CostText.text = GameManager.costrs15aigold.ToString();
-                                    ResultText.text = " = " + goldreward.ToString();
+                                    ResultText.text = goldreward.ToString();
                                     ImageGoldIcon.gameObject.SetActive(true);
                                     ImageGoldResultIcon.gameObject.SetActive(true);
                                     if (GameManager.aimode == true)

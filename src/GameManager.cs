@@ -229,7 +229,7 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public static string minimumtourwicketsrange = wicketstourrange1;
     public static string maximumtourwicketsrange = wicketstourrange4;
-    public static string defaultourtwicketsrange = wicketstourrange2;
+    public static string defaultourtwicketsrange = wicketstourrange8;
 
     public static string minimumtourgeneralrange = dotstourrange1;
     public static string maximumtourgeneralrange = dotstourrange4;

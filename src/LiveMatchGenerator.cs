@@ -68,7 +68,7 @@ public class LiveMatchGenerator : MonoBehaviour
     List<string> BallDetails = new List<string>();
     private bool ticketstarted;
     private string noofover;
-    private string url;
+    public string url;
     int counter;
     int overnumber;
     int ballnumber;
@@ -312,6 +312,7 @@ public class LiveMatchGenerator : MonoBehaviour
             if (BallDetails[1] != "0")
             {
                 Outcomechecker();
+                OverChecker();
             }
 
 

@@ -668,7 +668,7 @@ public class MainMenu : MonoBehaviour
         costtocut = int.Parse(GameObject.Find("TicketPanel").GetComponent<TicketPanelScript>().Ticket4Text.text.ToString());
         GameManager.RegularTambolaPrice = costtocut;
         GameControl.control.noofticks = 4;
-        if (int.Parse(GameControl.control.Fourticketcost) > GameManager.gold)
+        if (costtocut > GameManager.gold)
         {
         }
         else

@@ -573,7 +573,7 @@ public class MatchLiveIDGetter : MonoBehaviour
         {
             newButton.transform.GetChild(13).gameObject.SetActive(true);
         }
-        else if (MatchDetails[2] == "Sri lanka")
+        else if (MatchDetails[2] == "Sri Lanka")
         {
             newButton.transform.GetChild(14).gameObject.SetActive(true);
         }

@@ -897,6 +897,7 @@ public class RanScript2 : MonoBehaviour
                     but11selected = true;
                     ButtonPos11.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon11exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -921,6 +922,7 @@ public class RanScript2 : MonoBehaviour
                     but12selected = true;
                     ButtonPos12.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon12exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -945,6 +947,7 @@ public class RanScript2 : MonoBehaviour
                     but13selected = true;
                     ButtonPos13.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon13exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -969,6 +972,7 @@ public class RanScript2 : MonoBehaviour
                     but14selected = true;
                     ButtonPos14.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon14exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -993,6 +997,7 @@ public class RanScript2 : MonoBehaviour
                     but15selected = true;
                     ButtonPos15.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon15exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1017,6 +1022,7 @@ public class RanScript2 : MonoBehaviour
                     but16selected = true;
                     ButtonPos16.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon16exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1040,6 +1046,7 @@ public class RanScript2 : MonoBehaviour
                     but17selected = true;
                     ButtonPos17.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon17exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1064,6 +1071,7 @@ public class RanScript2 : MonoBehaviour
                     but18selected = true;
                     ButtonPos18.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon18exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1087,6 +1095,7 @@ public class RanScript2 : MonoBehaviour
                     but19selected = true;
                     ButtonPos19.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon19exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1111,6 +1120,7 @@ public class RanScript2 : MonoBehaviour
                     but20selected = true;
                     ButtonPos20.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon20exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1135,6 +1145,7 @@ public class RanScript2 : MonoBehaviour
                     but21selected = true;
                     ButtonPos21.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon21exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1159,6 +1170,7 @@ public class RanScript2 : MonoBehaviour
                     but22selected = true;
                     ButtonPos22.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon22exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1183,6 +1195,7 @@ public class RanScript2 : MonoBehaviour
                     but23selected = true;
                     ButtonPos23.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon23exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1207,6 +1220,7 @@ public class RanScript2 : MonoBehaviour
                     but24selected = true;
                     ButtonPos24.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon24exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1231,6 +1245,7 @@ public class RanScript2 : MonoBehaviour
                     but25selected = true;
                     ButtonPos25.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon25exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1254,6 +1269,7 @@ public class RanScript2 : MonoBehaviour
                     but26selected = true;
                     ButtonPos26.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon26exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -1277,6 +1293,7 @@ public class RanScript2 : MonoBehaviour
                     but27selected = true;
                     ButtonPos27.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon27exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
             }
         }
@@ -2763,6 +2780,7 @@ public class RanScript2 : MonoBehaviour
             numberdestroyer();
 
         }
+        powerupbutton.gameObject.SetActive(false);
     }
 
     private void goldpowerup()

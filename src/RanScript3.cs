@@ -965,6 +965,7 @@ public class RanScript3 : MonoBehaviour
                     but11selected = true;
                     ButtonPos11.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon11exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -988,6 +989,7 @@ public class RanScript3 : MonoBehaviour
                     but12selected = true;
                     ButtonPos12.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon12exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1012,6 +1014,7 @@ public class RanScript3 : MonoBehaviour
                     but13selected = true;
                     ButtonPos13.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon13exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1035,6 +1038,7 @@ public class RanScript3 : MonoBehaviour
                     but14selected = true;
                     ButtonPos14.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon14exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1059,6 +1063,7 @@ public class RanScript3 : MonoBehaviour
                     but15selected = true;
                     ButtonPos15.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon15exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1083,6 +1088,7 @@ public class RanScript3 : MonoBehaviour
                     but16selected = true;
                     ButtonPos16.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon16exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1106,6 +1112,7 @@ public class RanScript3 : MonoBehaviour
                     but17selected = true;
                     ButtonPos17.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon17exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1128,6 +1135,7 @@ public class RanScript3 : MonoBehaviour
                     but18selected = true;
                     ButtonPos18.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon18exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1152,6 +1160,7 @@ public class RanScript3 : MonoBehaviour
                     but19selected = true;
                     ButtonPos19.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon19exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1175,6 +1184,7 @@ public class RanScript3 : MonoBehaviour
                     but20selected = true;
                     ButtonPos20.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon20exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1198,6 +1208,7 @@ public class RanScript3 : MonoBehaviour
                     but21selected = true;
                     ButtonPos21.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon21exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1220,6 +1231,7 @@ public class RanScript3 : MonoBehaviour
                     but22selected = true;
                     ButtonPos22.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon22exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1244,6 +1256,7 @@ public class RanScript3 : MonoBehaviour
                     but23selected = true;
                     ButtonPos23.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon23exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1267,6 +1280,7 @@ public class RanScript3 : MonoBehaviour
                     but24selected = true;
                     ButtonPos24.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon24exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1290,6 +1304,7 @@ public class RanScript3 : MonoBehaviour
                     but25selected = true;
                     ButtonPos25.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon25exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1314,6 +1329,7 @@ public class RanScript3 : MonoBehaviour
                     but26selected = true;
                     ButtonPos26.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon26exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -1337,6 +1353,7 @@ public class RanScript3 : MonoBehaviour
                     but27selected = true;
                     ButtonPos27.GetComponent<Image>().color = Color.green;
                     powerupincrementer();
+                    if (icon27exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                 }
 
             }
@@ -2474,6 +2491,7 @@ public class RanScript3 : MonoBehaviour
         {
             numberdestroyer();
         }
+        powerupbutton.gameObject.SetActive(false);
     }
 
     void goldpowerup()

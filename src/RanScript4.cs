@@ -918,6 +918,7 @@ public class RanScript4 : MonoBehaviour {
                         but11selected = true;
                         ButtonPos11.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon11exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -946,6 +947,7 @@ public class RanScript4 : MonoBehaviour {
                         but12selected = true;
                         ButtonPos12.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon12exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -974,6 +976,7 @@ public class RanScript4 : MonoBehaviour {
                         but13selected = true;
                         ButtonPos13.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon13exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1002,6 +1005,7 @@ public class RanScript4 : MonoBehaviour {
                         but14selected = true;
                         ButtonPos14.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon14exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1030,6 +1034,7 @@ public class RanScript4 : MonoBehaviour {
                         but15selected = true;
                         ButtonPos15.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon15exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1058,6 +1063,7 @@ public class RanScript4 : MonoBehaviour {
                         but16selected = true;
                         ButtonPos16.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon16exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1086,6 +1092,7 @@ public class RanScript4 : MonoBehaviour {
                         but17selected = true;
                         ButtonPos17.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon17exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1114,6 +1121,7 @@ public class RanScript4 : MonoBehaviour {
                         but18selected = true;
                         ButtonPos18.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon18exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1142,6 +1150,7 @@ public class RanScript4 : MonoBehaviour {
                         but19selected = true;
                         ButtonPos19.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon19exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1170,6 +1179,7 @@ public class RanScript4 : MonoBehaviour {
                         but20selected = true;
                         ButtonPos20.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon20exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1198,6 +1208,7 @@ public class RanScript4 : MonoBehaviour {
                         but21selected = true;
                         ButtonPos21.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon21exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1226,6 +1237,7 @@ public class RanScript4 : MonoBehaviour {
                         but22selected = true;
                         ButtonPos22.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon22exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1254,6 +1266,7 @@ public class RanScript4 : MonoBehaviour {
                         but23selected = true;
                         ButtonPos23.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon23exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1282,6 +1295,7 @@ public class RanScript4 : MonoBehaviour {
                         but24selected = true;
                         ButtonPos24.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon24exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1310,6 +1324,7 @@ public class RanScript4 : MonoBehaviour {
                         but25selected = true;
                         ButtonPos25.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon25exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1338,6 +1353,7 @@ public class RanScript4 : MonoBehaviour {
                         but26selected = true;
                         ButtonPos26.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon26exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -1366,6 +1382,7 @@ public class RanScript4 : MonoBehaviour {
                         but27selected = true;
                         ButtonPos27.GetComponent<Image>().color = (Color.green);
                         powerupincrementer();
+                        if (icon27exists) Scores.goldpowerscore = Scores.goldpowerscore + Scores.GoldPowerup;
                     }
                 }
             }
@@ -2335,6 +2352,7 @@ public class RanScript4 : MonoBehaviour {
             numberdestroyer();
         }
         
+        powerupbutton.gameObject.SetActive(false);
     }
 
     void goldpowerup()

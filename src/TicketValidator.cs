@@ -6,7 +6,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Purchasing;
 using System.Security.Cryptography;
 using Firebase.Analytics;
-using System.Runtime.Remoting.Lifetime;
 using System;
 
 public class TicketValidator : MonoBehaviour {
@@ -568,7 +567,7 @@ public class TicketValidator : MonoBehaviour {
             if (GameManager.savednocells == 12)
             {
                 matchreward4 = Mathf.RoundToInt(0.50f*GameManager.savedcost);
-            }else if(GameManager.noofcellsliveai == 15){
+            }else if(GameManager.savednocells == 15){
                 matchreward4 = Mathf.RoundToInt(0.50f*GameManager.savedcost);
             }
 		} else {
@@ -654,7 +653,7 @@ public class TicketValidator : MonoBehaviour {
         }
         else
         {
-            GameManager.fastfive = false;
+            GameManager.fullhouse = false;
         }
 
         if (row1count == 3 || row2count == 3 || row3count == 3)
@@ -1679,11 +1678,11 @@ public class TicketValidator : MonoBehaviour {
             
             if(GameManager.aimode==true)
             {
-                if (GameManager.noofcellsliveai == 15)
+                if (GameManager.savednocells == 15)
                 {
-                    if (GameManager.goldorcoins == "gold")
+                    if (GameManager.savedgoldorcoins == "gold")
                     {
-                        CostText.text =GameManager.costrs15aigold.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageGoldIcon.gameObject.SetActive(true);
                         ImageGoldResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1693,7 +1692,7 @@ public class TicketValidator : MonoBehaviour {
                     }
                     else
                     {
-                        CostText.text =GameManager.costrs15ai.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageCoinIcon.gameObject.SetActive(true);
                         ImageCoinResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1702,11 +1701,11 @@ public class TicketValidator : MonoBehaviour {
 						FirebaseAnalytics.LogEvent("B0_reward_3orless15coinsai", "threeorlessreward", "threeorlessreward");
                     }
                 }
-                else if (GameManager.noofcellsliveai == 12)
+                else if (GameManager.savednocells == 12)
                 {
-                    if (GameManager.goldorcoins == "gold")
+                    if (GameManager.savedgoldorcoins == "gold")
                     {
-                        CostText.text =GameManager.costrs12aigold.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageGoldIcon.gameObject.SetActive(true);
                         ImageGoldResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1716,7 +1715,7 @@ public class TicketValidator : MonoBehaviour {
                     }
                     else
                     {
-                        CostText.text =GameManager.costrs12ai.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageCoinIcon.gameObject.SetActive(true);
                         ImageCoinResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1729,11 +1728,11 @@ public class TicketValidator : MonoBehaviour {
             }
             else if(GameManager.aimode==false)
             {
-                if (GameManager.noofcellsliveai == 15)
+                if (GameManager.savednocells == 15)
                 {
-                    if (GameManager.goldorcoins == "gold")
+                    if (GameManager.savedgoldorcoins == "gold")
                     {
-                        CostText.text =GameManager.costrs15aigold.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                          ImageGoldIcon.gameObject.SetActive(true);
                         ImageGoldResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1743,7 +1742,7 @@ public class TicketValidator : MonoBehaviour {
                     }
                     else
                     {
-                        CostText.text =GameManager.costrs15ai.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageCoinIcon.gameObject.SetActive(true);
                         ImageCoinResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1753,11 +1752,11 @@ public class TicketValidator : MonoBehaviour {
 
                     }
                 }
-                else if (GameManager.noofcellsliveai == 12)
+                else if (GameManager.savednocells == 12)
                 {
-                    if (GameManager.goldorcoins == "gold")
+                    if (GameManager.savedgoldorcoins == "gold")
                     {
-                        CostText.text =GameManager.costrs12aigold.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageGoldIcon.gameObject.SetActive(true);
                         ImageGoldResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();
@@ -1767,7 +1766,7 @@ public class TicketValidator : MonoBehaviour {
                     }
                     else
                     {
-                        CostText.text =GameManager.costrs12ai.ToString();
+                        CostText.text =GameManager.savedcost.ToString();
                         ImageCoinIcon.gameObject.SetActive(true);
                         ImageCoinResultIcon.gameObject.SetActive(true);
                         Dictionary<string, string> eventValues = new Dictionary<string, string>();

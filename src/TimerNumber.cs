@@ -129,6 +129,7 @@ public class TimerNumber : MonoBehaviour
 
             for (int i = 0; i < Objects.Count; i++)
             {
+                GameObject.Find(Objects[i]).GetComponent<AI1>().CheckAI();
             }
 
             numberverifyer();

@@ -106,7 +106,7 @@ public class TimerNumberCricket : MonoBehaviour {
 
         // Both stop checks run after the over-ending block, so the fifth over is fully scored and
         // coloured before the repeating call is cancelled.
-        if (overs == 5 || wickets == 10)
+        if (overs == 5 || totalwickets >= 10)
             CancelInvoke("NumberGenerator");
     }
 

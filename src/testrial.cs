@@ -73,7 +73,7 @@ public class testrial : MonoBehaviour
         {
             GameObject newbutton = Instantiate(buttonPrefab);
             newbutton.transform.SetParent(SideInfoButtonPanel_01.transform, false);
-            newbutton.GetComponent<InfoButtonScript>().ButtonTextInfo(AllNumbersForSidePanel_01_15[i].ToString());
+            newbutton.GetComponent<InfoButtonScript2>().ButtonTextInfo(AllNumbersForSidePanel_01_15[i].ToString());
             newbuttons.Add(newbutton);
         }
 
