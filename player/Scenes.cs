@@ -23,7 +23,7 @@ public static class Scenes
     // Fields the scene points at another scene object (inferred from their use).
     static readonly Dictionary<string, string> shared = new Dictionary<string, string> {
         { "ActiveTicketsPanel", "PanelActiveTickets" }, { "TicketView", "TicketViewScripts" },
-        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" } };
+        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" }, { "Profilepanel", "ProfilePanel" } };
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",
@@ -37,8 +37,16 @@ public static class Scenes
 
     public static void Register()
     {
-        Engine.RegisterScene(Names[0], () => Build("RegistrationScript", "OTPScript", "StartingScene"));
+        Engine.RegisterScene(Names[0], StartingScene1);
         Engine.RegisterScene(Names[1], NewScene);
+    }
+
+    // OTPScript sits on the OTP panel, so its resend timer starts when the panel opens (inferred); marks and screens start hidden.
+    static void StartingScene1()
+    {
+        Build("RegistrationScript", "-OTPPanel=OTPScript", "StartingScene");
+        foreach (var go in Engine.Objects.Where(o => Regex.IsMatch(o.name, "(Correct|Wrong|Screen|Image[12])$")).ToList())
+            go.SetActive(false);
     }
 
     static void NewScene()
