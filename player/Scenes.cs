@@ -23,7 +23,11 @@ public static class Scenes
     // Fields the scene points at another scene object (inferred from their use).
     static readonly Dictionary<string, string> shared = new Dictionary<string, string> {
         { "ActiveTicketsPanel", "PanelActiveTickets" }, { "TicketView", "TicketViewScripts" },
-        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" } };
+        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" }, { "FinancesPanel", "FinancesScript" },
+        { "ClaimPanelforAI", "ClaimInfoAI" } };
+
+    // Blank panels, pages and bubbles that the scene shows only when a button opens them.
+    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel|Image(Correct|Wrong)|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut)$");
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",
@@ -50,7 +54,7 @@ public static class Scenes
             "GameScriptsMatch=MatchGenerator DataGetter DataGetter2 DataGetter3 TicketScriptAI AutoGenerateScript AudioSource*3",
             "-GameScripts=LiveMatchGenerator TournamentMatchGenerator", "TicketPanel=TicketPanelScript",
             "VolumeSetting=VolumeSetting AudioSource", "-PanelActiveTickets=ActiveTickets", "-TicketViewScripts=TicketValidator",
-            "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-Trial", "-TimerNumberCricket" });
+            "-FinancesScript", "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-Trial", "-TimerNumberCricket" });
         foreach (int i in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13 })
             spec.Add("Over" + i + "=OverScript" + (i <= 5 ? " OverScript1" : ""));
         var placed = new HashSet<string>(spec.SelectMany(s => s.TrimStart('-').Split('=').Last().Split(' ')).Concat(notInScene));
@@ -156,6 +160,7 @@ public static class Scenes
         if (go == null)
         {
             go = Child(owner, name);
+            go.SetActive(!hidden.IsMatch(name));
             if (t == typeof(Button))
             {
                 Add(go, t);
