@@ -48,7 +48,9 @@ public static class Commands
             case "": return null;
             case "click": return Click(arg, rest);
             case "press":
-                var b = Field(arg, out owner).GetValue(owner) as Button ?? throw new Oops(arg + " is not a Button");
+                // "press Name [n]": the Button on the n-th active object of that name (a clone such as "Icon(Clone)").
+                var b = (arg.Contains('.') ? Field(arg, out owner).GetValue(owner) : Engine.Objects.Where(o => o.name == arg && o.activeInHierarchy)
+                    .ElementAtOrDefault(rest == "" ? 0 : int.Parse(rest) - 1)?.GetComponent<Button>()) as Button ?? throw new Oops(arg + " is not a Button");
                 return () => b.onClick.Invoke();
             case "type":
                 var ui = Field(arg, out owner).GetValue(owner);
@@ -109,7 +111,7 @@ public static class Commands
             case Text t: return t.text;
             case InputField i: return i.text;
             case Toggle t: return t.isOn.ToString();
-            case Button b: return "interactable " + b.interactable;
+            case Button b: return "interactable " + b.interactable + (b.GetComponent<Image>() is Image im ? " " + im.color : "");
             case GameObject g: return g.activeSelf ? "active" : "inactive";
             case string s: return s;
             case IEnumerable e: return string.Join(",", e.Cast<object>().Select(Show));

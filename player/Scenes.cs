@@ -23,7 +23,7 @@ public static class Scenes
     // Fields the scene points at another scene object (inferred from their use).
     static readonly Dictionary<string, string> shared = new Dictionary<string, string> {
         { "ActiveTicketsPanel", "PanelActiveTickets" }, { "TicketView", "TicketViewScripts" },
-        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" } };
+        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" }, { "submitterbutton", "submitter" } };
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",
@@ -50,7 +50,7 @@ public static class Scenes
             "GameScriptsMatch=MatchGenerator DataGetter DataGetter2 DataGetter3 TicketScriptAI AutoGenerateScript AudioSource*3",
             "-GameScripts=LiveMatchGenerator TournamentMatchGenerator", "TicketPanel=TicketPanelScript",
             "VolumeSetting=VolumeSetting AudioSource", "-PanelActiveTickets=ActiveTickets", "-TicketViewScripts=TicketValidator",
-            "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-Trial", "-TimerNumberCricket" });
+            "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-submitter=Button", "-Trial", "-TimerNumberCricket" });
         foreach (int i in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13 })
             spec.Add("Over" + i + "=OverScript" + (i <= 5 ? " OverScript1" : ""));
         var placed = new HashSet<string>(spec.SelectMany(s => s.TrimStart('-').Split('=').Last().Split(' ')).Concat(notInScene));
@@ -73,7 +73,7 @@ public static class Scenes
             {
                 string[] n = t.Split('*');
                 for (int k = 0; k < (n.Length > 1 ? int.Parse(n[1]) : 1); k++)
-                    Add(go, game.GetType(n[0]) ?? typeof(Camera).Assembly.GetType("UnityEngine." + n[0], true));
+                    Add(go, game.GetType(n[0]) ?? typeof(Camera).Assembly.GetType("UnityEngine." + n[0]) ?? typeof(Button).Assembly.GetType("UnityEngine.UI." + n[0], true));
             }
         }
         for (int i = 0; i < comps.Count; i++)
