@@ -1,0 +1,127 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The over-prediction screens: picks on the five over rows, the two range editors, the tournament list,
+// following the picked match to its graded result, and the simulated overs.
+public class OverPredictionTests
+{
+    static OverScript Row(int over) => Engine.FindAny("Over" + over).GetComponent<OverScript>();
+
+    static Color Box(int over, int col) =>
+        ((Button)typeof(OverScript).GetField("Button" + col).GetValue(Row(over))).GetComponent<Image>().color;
+
+    static string Label(int over, int col) => ((Text)typeof(OverScript).GetField("Button" + col + "Text").GetValue(Row(over))).text;
+
+    [Fact]
+    public void PickTogglesABoxWithinTheColumnLimitAndOpensTheEditor()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 2", "press Icon(Clone) 1", "click Over1/OverScript1.Button2Click");
+        Assert.Equal(Color.yellow, Box(1, 2));
+        Assert.True(Engine.FindAny("TournamentRangerPanel").activeSelf);
+        Assert.Equal(new[] { 1 }, GameManager.SelectedButtons1);
+
+        // Two picks fill column 2: a third row's box there no longer toggles and the editor stays shut.
+        Harness.Run("click TournamentRanger.OkClicker", "click Over2/OverScript1.Button2Click", "click TournamentRanger.OkClicker",
+            "click Over3/OverScript1.Button2Click");
+        Assert.Equal(Color.white, Box(3, 2));
+        Assert.False(Engine.FindAny("TournamentRangerPanel").activeSelf);
+        Assert.Empty(GameManager.SelectedButtons3);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Each ladder, stepped past both of its ends; OK writes the label on the box and in Over<n>Values, and closes the editor.
+    [Theory]
+    [InlineData(false, 1, 1, "Decrement", "0-1", "0-1")]
+    [InlineData(false, 1, 1, "Increment", ">7", ">7")]
+    [InlineData(false, 2, 4, "Decrement", "0-1", "0-1")]
+    [InlineData(false, 2, 4, "Increment", "6", "6")]
+    [InlineData(false, 3, 9, "Decrement", "0-5", "0-5")]
+    [InlineData(false, 3, 9, "Increment", "16-20", "16-20")]
+    [InlineData(true, 4, 3, "Decrement", "1", "<1")]
+    [InlineData(true, 4, 3, "Increment", "4", ">4")]
+    [InlineData(true, 5, 9, "Decrement", "5", "<5")]
+    [InlineData(true, 5, 9, "Increment", "20", ">20")]
+    public void EditorsStopAtTheEndsOfTheirLadders(bool tournament, int over, int col, string step, string shown, string label)
+    {
+        Harness.Start("NewScene");
+        string editor = tournament ? "TournamentRanger" : "IncrementDecrement";
+        // Home resets the picks and reloads the screen first, as between two games.
+        Harness.Run("click MainMenu.home", "wait 2", tournament ? "press Icon(Clone) 1" : "", "click Over" + over + "/OverScript1.Button" + col + "Click",
+            tournament ? "" : "on Ranger");
+        Harness.Run(Enumerable.Repeat("click " + editor + "." + step + "Clicker", 4).ToArray());
+        var panel = Engine.FindAny(tournament ? "TournamentRangerPanel" : "Ranger");
+        Assert.Equal(shown, (tournament ? panel.GetComponent<TournamentRanger>().Displayer : panel.GetComponent<IncrementDecrement>().Displayer).text);
+        Harness.Run("click " + editor + ".OkClicker");
+        Assert.Equal(label, Label(over, col));
+        Assert.Equal(label, new[] { GameManager.Over1Values, GameManager.Over2Values, GameManager.Over3Values,
+            GameManager.Over4Values, GameManager.Over5Values }[over - 1][col - 1]);
+        Assert.False(panel.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TournamentListShowsTheLiveMatchesAndATapPicksOne()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 2");
+        Assert.Equal(2, Engine.Objects.Count(o => o.name == "Icon(Clone)" && o.activeInHierarchy));
+        Harness.Run("press Icon(Clone) 2");
+        Assert.EndsWith("/test/live_score/live2", GameManager.AIURL);
+        Assert.True(GameManager.tournamentmode);
+        Assert.Contains("active", Harness.Run("show MatchTournamentIDGetter.Selectnoofrunsspanel"));
+    }
+
+    [Fact]
+    public void SubmittedPicksAreGradedAtTheEndOfTheirOvers()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1", "on GameScripts",
+            "click Over1/OverScript1.Button6Click", "click TournamentRanger.OkClicker",
+            "click Over1/OverScript1.Button5Click", "click TournamentRanger.DecrementClicker", "click TournamentRanger.numberbutton",
+            "click TournamentRanger.OkClicker");
+        foreach (string cell in new[] { "4/1", "4/2", "4/3", "4/4", "5/1", "5/2", "5/3" })
+        {
+            Assert.False(Engine.FindAny("submitter").activeSelf);
+            Harness.Run("click Over" + cell[0] + "/OverScript1.Button" + cell[2] + "Click", "click TournamentRanger.OkClicker");
+        }
+        Assert.True(Engine.FindAny("submitter").activeSelf);
+
+        Harness.Run("click ButtonTicketCreated.tickettourcreated", "wait 90");
+        Assert.False(Engine.FindAny("submitter").activeSelf);
+        Assert.Contains("active", Harness.Run("show LiveMatchGenerator.Rewardspanel2"));
+        // The feed's overs 2-4 (and the ball before) hold one six and one wide: "1" six is right, "0" wides wrong.
+        Assert.Equal(Color.green, Box(1, 5));
+        Assert.Equal(Color.red, Box(1, 6));
+        Assert.Equal(Color.yellow, Box(4, 1));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void SimulatedOversColourThePickedBoxesOverByOver()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("click Over1/OverScript1.Button1Click", "click Over1/OverScript1.Button9Click", "click Over2/OverScript1.Button3Click",
+            "on TimerNumberCricket");
+        var cricket = Engine.FindAny("TimerNumberCricket").GetComponent<TimerNumberCricket>();
+        for (int i = 0; i < 40 && TimerNumberCricket.overs == 0; i++)
+            Harness.Run("wait 5");
+        // After the first over the score shows that over alone: wickets (column 1) and runs (column 9) are green when any came.
+        string[] score = cricket.ScoreText.text.Trim().Split('/');
+        Assert.Equal(score[1] == "0" ? Color.red : Color.green, Box(1, 1));
+        Assert.Equal(score[0] == "0" ? Color.red : Color.green, Box(1, 9));
+        Assert.Equal(Color.white, Box(1, 2));
+        Assert.Equal(Color.yellow, Box(2, 3));
+
+        Harness.Run("wait 300");
+        Assert.NotEqual(Color.yellow, Box(2, 3));
+        // Play stops after the fifth over (or ten wickets).
+        string end = cricket.OversText.text;
+        Harness.Run("wait 30");
+        Assert.Equal(end, cricket.OversText.text);
+        Assert.True(end == " 5.0" || int.Parse(cricket.ScoreText.text.Split('/')[1]) >= 10);
+        Assert.Empty(Engine.Errors);
+    }
+}
