@@ -90,7 +90,7 @@ public static class Commands
     {
         int dot = name.LastIndexOf('.');
         string script = name.Substring(0, Math.Max(dot, 0));
-        Type t = typeof(GameManager).Assembly.GetType(script.Split('/').Last());
+        Type t = script == "" ? throw new Oops("no script in " + name) : typeof(GameManager).Assembly.GetType(script.Split('/').Last());
         var f = t?.GetField(name.Substring(dot + 1), Any);
         owner = f != null && f.IsStatic ? null : Script(script);
         return (f ?? owner.GetType().GetField(name.Substring(dot + 1), Any)) ?? throw new Oops("no field " + name);
