@@ -25,7 +25,7 @@ public static class Scenes
         { "ActiveTicketsPanel", "PanelActiveTickets" }, { "TicketView", "TicketViewScripts" },
         { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" }, { "Profilepanel", "ProfilePanel" },
         { "FinancesPanel", "FinancesScript" },
-        { "ClaimPanelforAI", "ClaimInfoAI" } };
+        { "ClaimPanelforAI", "ClaimInfoAI" }, { "submitterbutton", "submitter" } };
 
     // Blank panels, pages and bubbles that the scene shows only when a button opens them.
     static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel|Image(Correct|Wrong)|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut)$");
@@ -63,7 +63,7 @@ public static class Scenes
             "GameScriptsMatch=MatchGenerator DataGetter DataGetter2 DataGetter3 TicketScriptAI AutoGenerateScript AudioSource*3",
             "-GameScripts=LiveMatchGenerator TournamentMatchGenerator", "TicketPanel=TicketPanelScript",
             "VolumeSetting=VolumeSetting AudioSource", "-PanelActiveTickets=ActiveTickets", "-TicketViewScripts=TicketValidator",
-            "-FinancesScript", "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-Trial", "-TimerNumberCricket" });
+            "-FinancesScript", "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-submitter=Button", "-Trial", "-TimerNumberCricket" });
         foreach (int i in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13 })
             spec.Add("Over" + i + "=OverScript" + (i <= 5 ? " OverScript1" : ""));
         var placed = new HashSet<string>(spec.SelectMany(s => s.TrimStart('-').Split('=').Last().Split(' ')).Concat(notInScene));
@@ -86,7 +86,7 @@ public static class Scenes
             {
                 string[] n = t.Split('*');
                 for (int k = 0; k < (n.Length > 1 ? int.Parse(n[1]) : 1); k++)
-                    Add(go, game.GetType(n[0]) ?? typeof(Camera).Assembly.GetType("UnityEngine." + n[0], true));
+                    Add(go, game.GetType(n[0]) ?? typeof(Camera).Assembly.GetType("UnityEngine." + n[0]) ?? typeof(Button).Assembly.GetType("UnityEngine.UI." + n[0], true));
             }
         }
         for (int i = 0; i < comps.Count; i++)
