@@ -277,6 +277,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -294,6 +295,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -311,6 +313,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -328,6 +331,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -345,6 +349,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -362,6 +367,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -379,6 +385,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -396,6 +403,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 
@@ -413,6 +421,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.savednocells = int.Parse(ticketdetails[4]);
 		GameManager.savedcost = int.Parse(ticketdetails[1]);
 		GameManager.claimingticketid = ticketdetails[0];
+		GameManager.MatchID = ticketdetails[6];
 		StartCoroutine(GetTicketClaimDetails());
 	}
 

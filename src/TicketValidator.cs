@@ -1925,10 +1925,10 @@ public class TicketValidator : MonoBehaviour {
         string subevent = "result";
         
         string ticketid = GameManager.claimingticketid;
-        string currencytype = GameManager.goldorcoins;
+        string currencytype = GameManager.savedgoldorcoins;
         string matchkey = GameManager.MatchID;
         string result;
-        if (GameManager.goldorcoins == "coins")
+        if (GameManager.savedgoldorcoins == "coins")
         {
             result = matchreward.ToString();
         }
