@@ -1154,7 +1154,7 @@ public class DataGetter : MonoBehaviour
         }
         else
         {
-            GameManager.fastfive = false;
+            GameManager.fullhouse = false;
         }
 
         if (row1count == 3 || row2count == 3 || row3count == 3)

@@ -1165,7 +1165,7 @@ public class DataGetter3 : MonoBehaviour
         }
         else
         {
-            GameManager.fastfive = false;
+            GameManager.fullhouse = false;
 
         }
 

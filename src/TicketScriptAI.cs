@@ -233,7 +233,7 @@ public class TicketScriptAI : MonoBehaviour
                 if(int.Parse(tambolacoinscost)>GameManager.tambolacoins)
                 {
                     StartCoroutine(ErrorNoCashDisplayer2());
-                    Firebase.Analytics.FirebaseAnalytics.LogEvent("B0_goldaddticket2nocash_event", "nocashadditionalticket2",tambolacoinscost);
+                    Firebase.Analytics.FirebaseAnalytics.LogEvent("B0_coinsaddticket2nocash_event", "nocashadditionalticket2",tambolacoinscost);
                 }
 
                 else
@@ -296,7 +296,7 @@ public class TicketScriptAI : MonoBehaviour
                 if(int.Parse(tambolacoinscost)>GameManager.gold)
                 {
                     StartCoroutine(ErrorNoCashDisplayer2());
-                    Firebase.Analytics.FirebaseAnalytics.LogEvent("B0_coinsaddticket2nocash_event", "nocashadditionalticket2",tambolacoinscost);
+                    Firebase.Analytics.FirebaseAnalytics.LogEvent("B0_goldaddticket2nocash_event", "nocashadditionalticket2",tambolacoinscost);
                 }
 
                 else
