@@ -23,7 +23,13 @@ public static class Scenes
     // Fields the scene points at another scene object (inferred from their use).
     static readonly Dictionary<string, string> shared = new Dictionary<string, string> {
         { "ActiveTicketsPanel", "PanelActiveTickets" }, { "TicketView", "TicketViewScripts" },
-        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" } };
+        { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" },
+        // The purchase shows ticket 1's waiting panel and cheat sheet, which DataGetter hides once its overs start.
+        { "OverRangeSelecter.helppanel", "GameScriptsMatch/helppanel" }, { "OverRangeSelecter.Ticket12Cheat", "GameScriptsMatch/Ticket12Cheat" },
+        { "OverRangeSelecter.Ticket15Cheat", "GameScriptsMatch/Ticket15Cheat" } };
+
+    // Panels the code only shows on an event (a purchase, too few coins, a stopped match) start hidden.
+    static readonly string[] hidden = { "helppanel", "nocashpanel", "MatchStoppedPanel", "Ticket12Cheat", "Ticket15Cheat" };
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",
@@ -87,6 +93,8 @@ public static class Scenes
         var fields = c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             .Where(f => (f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null)
             .OrderBy(f => f.FieldType == typeof(Button) ? 0 : 1);
+        // Tickets 2 and 3 show their results on panels of their own, which TicketScriptAI switches between.
+        var owner = c is DataGetter2 || c is DataGetter3 ? Child(c.gameObject, c.GetType().Name) : c.gameObject;
         foreach (var f in fields)
         {
             Type t = f.FieldType;
@@ -98,7 +106,7 @@ public static class Scenes
                 f.SetValue(c, a);
             }
             else if (typeof(UnityEngine.Object).IsAssignableFrom(t))
-                f.SetValue(c, Wired(c, f.Name, t) ?? Blank(c.gameObject, f.Name, t));
+                f.SetValue(c, Wired(c, f.Name, t) ?? Blank(owner, f.Name, t));
         }
     }
 
@@ -120,7 +128,7 @@ public static class Scenes
             Add(b.gameObject, game.GetType("InfoButtonScript2"));
             return b.gameObject;
         }
-        if (!shared.TryGetValue(field, out string to))
+        if (!shared.TryGetValue(c.GetType().Name + "." + field, out string to) && !shared.TryGetValue(field, out to))
             return null;
         string[] p = to.Split('/');
         return p.Length > 1 ? Blank(named[p[0]], p[1], t) : named[p[0]];
@@ -156,6 +164,7 @@ public static class Scenes
         if (go == null)
         {
             go = Child(owner, name);
+            go.SetActive(!hidden.Contains(name));
             if (t == typeof(Button))
             {
                 Add(go, t);
