@@ -28,7 +28,7 @@ public static class Scenes
         { "OverRangeSelecter.helppanel", "GameScriptsMatch/helppanel" }, { "OverRangeSelecter.Ticket12Cheat", "GameScriptsMatch/Ticket12Cheat" },
         { "OverRangeSelecter.Ticket15Cheat", "GameScriptsMatch/Ticket15Cheat" } };
 
-    // Panels the code only shows on an event (a purchase, too few coins, a stopped match) start hidden.
+    // Panels the code only shows on an event (a purchase, too few coins, a stopped match) start hidden, as do the team flags.
     static readonly string[] hidden = { "helppanel", "nocashpanel", "MatchStoppedPanel", "Ticket12Cheat", "Ticket15Cheat" };
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
@@ -164,7 +164,7 @@ public static class Scenes
         if (go == null)
         {
             go = Child(owner, name);
-            go.SetActive(!hidden.Contains(name));
+            go.SetActive(!hidden.Contains(name) && !Regex.IsMatch(name, "(Left|Right)$"));
             if (t == typeof(Button))
             {
                 Add(go, t);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -73,7 +74,7 @@ public class CricketTicketTests
     }
 
     [Fact]
-    public void TooFewCoinsShowTheNoCashPanelAndGoldBuysTheTicket()
+    public void TooFewCoinsShowTheNoCashPanelAndGoldBuysTheTicketAndOpensTheMatchWithItsFlags()
     {
         Harness.Start("NewScene");
         Player.TambolaCoins = 3;
@@ -86,6 +87,10 @@ public class CricketTicketTests
         Assert.Equal(9200, Player.Gold);
         Assert.Equal("9200", Shown("MainMenu.HUDGoldText"));
         Assert.Equal("India", Shown("MatchGenerator.TeamAText"));
+        Harness.Run("click flagger.flagassigner");
+        var flags = Engine.Objects.Where(o => o.activeSelf && Regex.IsMatch(o.name, "(Left|Right)$")).Select(o => o.transform.parent.name + "." + o.name);
+        Assert.Equal("GameScriptsMatch.AustraliaRight GameScriptsMatch.IndiaLeft flagger.AustraliaRight flagger.IndiaLeft",
+            string.Join(" ", flags.OrderBy(f => f, System.StringComparer.Ordinal)));
         Assert.Empty(Engine.Errors);
     }
 
