@@ -25,10 +25,14 @@ public static class Scenes
         { "ActiveTicketsPanel", "PanelActiveTickets" }, { "TicketView", "TicketViewScripts" },
         { "rewardsclaimbutton", "PanelActiveTickets/ClaimButton" }, { "Profilepanel", "ProfilePanel" },
         { "FinancesPanel", "FinancesScript" },
-        { "ClaimPanelforAI", "ClaimInfoAI" }, { "submitterbutton", "submitter" } };
+        { "ClaimPanelforAI", "ClaimInfoAI" }, { "submitterbutton", "submitter" },
+        // The purchase shows ticket 1's waiting panel and cheat sheet, which DataGetter hides once its overs start.
+        { "OverRangeSelecter.helppanel", "GameScriptsMatch/helppanel" }, { "OverRangeSelecter.Ticket12Cheat", "GameScriptsMatch/Ticket12Cheat" },
+        { "OverRangeSelecter.Ticket15Cheat", "GameScriptsMatch/Ticket15Cheat" } };
 
-    // Blank panels, pages and bubbles that the scene shows only when a button opens them.
-    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel|Image(Correct|Wrong)|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut)$");
+    // Blank panels, pages and bubbles that the scene shows only when a button or an event (a purchase, too few coins,
+    // a stopped match) opens them, and the team flags.
+    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel|Image(Correct|Wrong)|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut|helppanel|nocashpanel|MatchStoppedPanel|Ticket1[25]Cheat|\w+(Left|Right))$");
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",
@@ -100,6 +104,8 @@ public static class Scenes
         var fields = c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             .Where(f => (f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null)
             .OrderBy(f => f.FieldType == typeof(Button) ? 0 : 1);
+        // Tickets 2 and 3 show their results on panels of their own, which TicketScriptAI switches between.
+        var owner = c is DataGetter2 || c is DataGetter3 ? Child(c.gameObject, c.GetType().Name) : c.gameObject;
         foreach (var f in fields)
         {
             Type t = f.FieldType;
@@ -111,7 +117,7 @@ public static class Scenes
                 f.SetValue(c, a);
             }
             else if (typeof(UnityEngine.Object).IsAssignableFrom(t))
-                f.SetValue(c, Wired(c, f.Name, t) ?? Blank(c.gameObject, f.Name, t));
+                f.SetValue(c, Wired(c, f.Name, t) ?? Blank(owner, f.Name, t));
         }
     }
 
@@ -133,7 +139,7 @@ public static class Scenes
             Add(b.gameObject, game.GetType("InfoButtonScript2"));
             return b.gameObject;
         }
-        if (!shared.TryGetValue(field, out string to))
+        if (!shared.TryGetValue(c.GetType().Name + "." + field, out string to) && !shared.TryGetValue(field, out to))
             return null;
         string[] p = to.Split('/');
         return p.Length > 1 ? Blank(named[p[0]], p[1], t) : named[p[0]];
