@@ -109,7 +109,7 @@ public static class Commands
             case Text t: return t.text;
             case InputField i: return i.text;
             case Toggle t: return t.isOn.ToString();
-            case Button b: return "interactable " + b.interactable;
+            case Button b: return "interactable " + b.interactable + ", " + b.GetComponent<Image>()?.color + (b.gameObject.activeSelf ? "" : ", inactive");
             case GameObject g: return g.activeSelf ? "active" : "inactive";
             case string s: return s;
             case IEnumerable e: return string.Join(",", e.Cast<object>().Select(Show));

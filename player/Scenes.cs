@@ -57,6 +57,9 @@ public static class Scenes
         spec.AddRange(game.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !placed.Contains(t.Name))
             .Select(t => t.Name).OrderBy(n => n, StringComparer.Ordinal));
         Build(spec.ToArray());
+        // Shown by the regular game's code, hidden in the scene: the power-up button, claim popups, wrong-claim panel.
+        foreach (var go in Engine.Objects.Where(o => Regex.IsMatch(o.name, @"^(powerupbutton|popuppanel\d+|boggyPanel)$")))
+            go.SetActive(false);
     }
 
     // Each spec is "[-]Name[=Type Type*count ...]": '-' starts it inactive; no '=' means one script named like the object.
