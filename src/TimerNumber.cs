@@ -59,6 +59,8 @@ public class TimerNumber : MonoBehaviour
         Objects.Add("AIObject4");
         Objects.Add("AIObject5");
 
+        GameControl.Numbersnew = Numbersnew;
+
         InvokeRepeating("NumberGenerator", 1f, 5f);
 
 
