@@ -30,9 +30,9 @@ public static class Scenes
         { "OverRangeSelecter.helppanel", "GameScriptsMatch/helppanel" }, { "OverRangeSelecter.Ticket12Cheat", "GameScriptsMatch/Ticket12Cheat" },
         { "OverRangeSelecter.Ticket15Cheat", "GameScriptsMatch/Ticket15Cheat" } };
 
-    // Blank panels, pages and bubbles that the scene shows only when a button or an event (a purchase, too few coins,
-    // a stopped match) opens them, and the team flags.
-    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel|Image(Correct|Wrong)|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut|helppanel|nocashpanel|MatchStoppedPanel|Ticket1[25]Cheat|\w+(Left|Right))$");
+    // Blank panels, pages, marks and bubbles that the scene shows only when a button or an event (a purchase, too few
+    // coins, a stopped match, a claim) opens them, and the team flags.
+    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel\d*|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut|helppanel|nocashpanel|MatchStoppedPanel|Ticket1[25]Cheat|\w+(Left|Right)|\w*(Correct|Wrong|Screen|Image[12])|powerupbutton|boggyPanel)$");
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",
@@ -50,12 +50,10 @@ public static class Scenes
         Engine.RegisterScene(Names[1], NewScene);
     }
 
-    // OTPScript sits on the OTP panel, so its resend timer starts when the panel opens (inferred); marks and screens start hidden.
+    // OTPScript sits on the OTP panel, so its resend timer starts when the panel opens (inferred).
     static void StartingScene1()
     {
         Build("RegistrationScript", "-OTPPanel=OTPScript", "StartingScene");
-        foreach (var go in Engine.Objects.Where(o => Regex.IsMatch(o.name, "(Correct|Wrong|Screen|Image[12])$")).ToList())
-            go.SetActive(false);
     }
 
     static void NewScene()
@@ -74,9 +72,6 @@ public static class Scenes
         spec.AddRange(game.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !placed.Contains(t.Name))
             .Select(t => t.Name).OrderBy(n => n, StringComparer.Ordinal));
         Build(spec.ToArray());
-        // Shown by the regular game's code, hidden in the scene: the power-up button, claim popups, wrong-claim panel.
-        foreach (var go in Engine.Objects.Where(o => Regex.IsMatch(o.name, @"^(powerupbutton|popuppanel\d+|boggyPanel)$")))
-            go.SetActive(false);
     }
 
     // Each spec is "[-]Name[=Type Type*count ...]": '-' starts it inactive; no '=' means one script named like the object.
