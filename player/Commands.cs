@@ -48,6 +48,7 @@ public static class Commands
             case "": return null;
             case "click": return Click(arg, rest);
             case "press":
+                if (arg.Contains('.') && Field(arg, out owner).GetValue(owner) is Toggle tg) return () => tg.isOn = !tg.isOn;
                 // "press Name [n]": the Button on the n-th active object of that name (a clone such as "Icon(Clone)").
                 var b = (arg.Contains('.') ? Field(arg, out owner).GetValue(owner) : Engine.Objects.Where(o => o.name == arg && o.activeInHierarchy)
                     .ElementAtOrDefault(rest == "" ? 0 : int.Parse(rest) - 1)?.GetComponent<Button>()) as Button ?? throw new Oops(arg + " is not a Button");
