@@ -70,6 +70,8 @@ public class ActiveTicketsTests
         Assert.Equal(12500, Harness.Server.Users["demoplayer"].Gold);
         Assert.True(Harness.Server.Tickets[2].Claimed);
         Assert.False(r.rewardsclaimbutton.interactable);
+        Harness.Run("click TicketValidator.claimer", "wait 1");
+        Assert.Equal(12500, Harness.Server.Users["demoplayer"].Gold);
         Assert.Empty(Engine.Errors);
     }
 
