@@ -55,7 +55,6 @@ namespace UnityEngine.Purchasing
 
     public class PurchaseEventArgs
     {
-        internal PurchaseEventArgs(Product product) { purchasedProduct = product; }
         public Product purchasedProduct { get; }
     }
 
@@ -78,9 +77,6 @@ namespace UnityEngine.Purchasing
 
     public static class UnityPurchasing
     {
-        // Stand-in only: a test sets this to let the next purchase be paid; every other purchase is declined.
-        public static bool NextPurchasePaid;
-
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
             listener.OnInitialized(new Store(listener, builder.products), new Store(listener, builder.products));
@@ -94,11 +90,8 @@ namespace UnityEngine.Purchasing
 
             public void InitiatePurchase(Product product)
             {
-                bool paid = NextPurchasePaid;
-                NextPurchasePaid = false;
-                Debug.Log("Store purchase " + product.definition.id + (paid ? ": paid" : ": declined"));
-                if (paid) listener.ProcessPurchase(new PurchaseEventArgs(product));
-                else listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+                Debug.Log("Store purchase " + product.definition.id + ": declined");
+                listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
             }
 
             public T GetExtension<T>() where T : IStoreExtension { return this is T extension ? extension : default(T); }
