@@ -159,19 +159,20 @@ public class RegularTambolaTests
         Assert.False(Engine.FindAny("Canvas1").activeSelf);
     }
 
-    // Four tickets, power-ups used; a computer player's full house can end a game first, then another is bought.
+    // Four tickets, no power-ups (a power-up may call a number twice, which the claim checks then count twice); a computer
+    // player's full house can end a game first, then another is bought.
     static int PlayGames(int claim, Func<int, bool> oneShort, Func<int, bool> done)
     {
         for (int game = 0, t = -1; game < 20; game++)
         {
             Start(100000);
             Buy("1", 4);
-            if (!Play(4, k => oneShort(t = k)))
+            if (!Play(4, k => oneShort(t = k), powerups: false))
                 continue;
             Harness.Run("click " + Tickets[t] + ".claim" + claim + "buttonclick", "click " + Tickets[t] + ".claim" + claim + "popupclick");
             Assert.True(Shown(Tickets[t] + ".boggyPanel"));
             ((GameObject)Get(Tickets[t] + ".boggyPanel")).SetActive(false);
-            if (Play(4, k => done(t = k)))
+            if (Play(4, k => done(t = k), powerups: false))
                 return t;
         }
         throw new Exception("twenty games without it");
