@@ -28,11 +28,14 @@ public static class Scenes
         { "ClaimPanelforAI", "ClaimInfoAI" }, { "submitterbutton", "submitter" },
         // The purchase shows ticket 1's waiting panel and cheat sheet, which DataGetter hides once its overs start.
         { "OverRangeSelecter.helppanel", "GameScriptsMatch/helppanel" }, { "OverRangeSelecter.Ticket12Cheat", "GameScriptsMatch/Ticket12Cheat" },
-        { "OverRangeSelecter.Ticket15Cheat", "GameScriptsMatch/Ticket15Cheat" } };
+        { "OverRangeSelecter.Ticket15Cheat", "GameScriptsMatch/Ticket15Cheat" },
+        // The store's icons go into the sub-panels MainMenu's tabs switch.
+        { "StorePanel.IconPanel", "MainCamera/StoreAllSubsPanel" }, { "StorePanel.GoldPanel", "MainCamera/StoreGoldSubsPanel" },
+        { "StorePanel.CoinsPanel", "MainCamera/StoreCoinsSubsPanel" } };
 
     // Blank panels, pages, marks and bubbles that the scene shows only when a button or an event (a purchase, too few
     // coins, a stopped match, a claim) opens them, and the team flags.
-    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel\d*|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut|helppanel|nocashpanel|MatchStoppedPanel|Ticket1[25]Cheat|\w+(Left|Right)|\w*(Correct|Wrong|Screen|Image[12])|powerupbutton|boggyPanel)$");
+    static readonly Regex hidden = new Regex(@"^(NoInternetConnection|PaymentOptions|RefreshButton|popuppanel\d*|LanguagePanel|Screen([2-9]|10)|\w+BubbleOut|helppanel|nocashpanel|MatchStoppedPanel|Ticket1[25]Cheat|\w+(Left|Right)|\w*(Correct|Wrong|Screen|Image[12])|powerupbutton|boggyPanel|CloseBackPanelAI)$");
 
     // The regular tambola, in the order its Starts need; Regular() shows it after MainMenu.Ticket*Button.
     static readonly string[] regular = { "ColumnList", "PositionGenerator=PositionGenerators", "PositionGenerator2",

@@ -1223,6 +1223,19 @@ public class MatchGenerator : MonoBehaviour
         form.AddField("ticketid", GameManager.claimingticketid);
         
         WWW download1 = new WWW(delete_url, form);
+        // Tickets 2 and 3 are sent before the first yield: GoBackAI clears ticket2purchased/ticket3purchased in the same frame.
+        if (GameManager.ticket2purchased)
+        {
+            WWWForm form2 = new WWWForm();
+            form2.AddField("ticketid", GameManager.claimingticketid2);
+            WWW download2 = new WWW(delete_url, form2);
+        }
+        if (GameManager.ticket3purchased)
+        {
+            WWWForm form3 = new WWWForm();
+            form3.AddField("ticketid", GameManager.claimingticketid3);
+            WWW download3 = new WWW(delete_url, form3);
+        }
         yield return download1;
     }
 

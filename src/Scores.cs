@@ -47,6 +47,7 @@ public class Scores : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        playerscore = firstrowscore = secondrowscore = thirdrowscore = early5score = cornerscore = fullscore = jaldi7score = jaldi10score = twins1score = twins2score = twins3score = oddscore = goldpowerscore = 0;
         AIScores.Add(ai1score);
         AIScores.Add(ai2score);
         AIScores.Add(ai3score);

@@ -36,6 +36,7 @@ public class TimerNumberCricket : MonoBehaviour {
     private string noofover;
     // Use this for initialization
     void Start () {
+        overs = 0;
         // Called by name, so renaming NumberGenerator breaks it silently. The first ball comes
         // after 30 s, then one every 5 s.
         InvokeRepeating("NumberGenerator", 30f, 5f);

@@ -93,7 +93,8 @@ namespace UnityEngine
                 return path;
             }
         }
-        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+        // No GAME_SERVER: the device has no network (WWW makes no request).
+        public static NetworkReachability internetReachability { get { return string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_SERVER")) ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork; } }
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static void Quit() { Debug.Log("Application.Quit"); Environment.Exit(0); }
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }

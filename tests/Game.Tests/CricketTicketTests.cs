@@ -148,14 +148,18 @@ public class CricketTicketTests
     public void CancellingFromTheMatchOrTheCheatSheetRefundsAndDeletesTheTicket()
     {
         Pick("fifteenticketpressergold");
-        Harness.Run("wait 2", "click MatchGenerator.CancelTicket", "wait 2");
-        Assert.Equal((10000, true), (Player.Gold, Harness.Server.Tickets[1].Deleted));
+        WaitForBall("ai1", 8);
+        Harness.Run("click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 9);
+        Assert.Equal(8400, Player.Gold);
+        Harness.Run("click MatchGenerator.CancelTicket", "wait 2");
+        Assert.Equal((10000, true, true), (Player.Gold, Harness.Server.Tickets[1].Deleted, Harness.Server.Tickets[2].Deleted));
         Assert.Equal("10000", Shown("MainMenu.HUDGoldText"));
 
         Harness.Run("click MatchIDGetter.IconClicker1", "click OverRangeSelecter.twelveticketpresser", "wait 2");
         Assert.Equal(94, Player.TambolaCoins);
         Harness.Run("click MatchGenerator.CancelTicketCheatSheet", "wait 0.5");
-        Assert.Equal((99, true), (Player.TambolaCoins, Harness.Server.Tickets[2].Deleted));
+        Assert.Equal((99, true), (Player.TambolaCoins, Harness.Server.Tickets[3].Deleted));
         Assert.Equal("99", Shown("MainMenu.HUDCoinsText"));
         Assert.Empty(Engine.Errors);
     }

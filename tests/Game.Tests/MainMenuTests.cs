@@ -45,8 +45,13 @@ public class MainMenuTests
         string[] gold = { "1000 Gold/Rs 10", "2000 Gold/Rs 20", "5000 Gold/Rs 50", "10000 Gold/Rs 100" };
         string[] coins = { "10 Coins/Rs 10", "20 Coins/Rs 20", "50 Coins/Rs 50", "100 Coins/Rs 100" };
         var store = Engine.FindAny("StorePanel").GetComponent<StorePanel>();
+        // Each tab shows only its own panel of icons.
+        Assert.Equal((true, false, false), (store.GoldPanel.activeSelf, store.CoinsPanel.activeSelf, store.IconPanel.activeSelf));
         Assert.Equal(gold, Icons(store.GoldPanel));
+        Harness.Run("click MainMenu.Storegemsbutton");
+        Assert.Equal((false, true), (store.GoldPanel.activeSelf, store.CoinsPanel.activeSelf));
         Assert.Equal(coins, Icons(store.CoinsPanel));
+        Harness.Run("click MainMenu.Storeallbutton");
         Assert.Equal(gold.Concat(coins), Icons(store.IconPanel));
     }
 

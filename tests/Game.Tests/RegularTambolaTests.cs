@@ -157,6 +157,10 @@ public class RegularTambolaTests
         Assert.Equal(calls, Called.Count);
         Harness.Run("click " + ai[winner] + "/AI1.Okclick");
         Assert.False(Engine.FindAny("Canvas1").activeSelf);
+
+        // The next game's totals start from 0: it sends only its own winnings.
+        Buy("1", 1);
+        Assert.Equal((0, 0), (Scores.oddscore, Scores.playerscore));
     }
 
     // Four tickets, no power-ups (a power-up may call a number twice, which the claim checks then count twice); a computer
