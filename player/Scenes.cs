@@ -68,7 +68,7 @@ public static class Scenes
             "GameScriptsMatch=MatchGenerator DataGetter DataGetter2 DataGetter3 TicketScriptAI AutoGenerateScript AudioSource*3",
             "-GameScripts=LiveMatchGenerator TournamentMatchGenerator", "TicketPanel=TicketPanelScript",
             "VolumeSetting=VolumeSetting AudioSource", "-PanelActiveTickets=ActiveTickets", "-TicketViewScripts=TicketValidator",
-            "-FinancesScript", "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-submitter=Button", "-Trial", "-TimerNumberCricket" });
+            "-FinancesScript", "BGAnimation=BGAnimation SpriteRenderer", "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-submitter=Button", "-Trial", "-TimerNumberCricket" });
         foreach (int i in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13 })
             spec.Add("Over" + i + "=OverScript" + (i <= 5 ? " OverScript1" : ""));
         var placed = new HashSet<string>(spec.SelectMany(s => s.TrimStart('-').Split('=').Last().Split(' ')).Concat(notInScene));

@@ -16,6 +16,7 @@ public class BGAnimation : MonoBehaviour
 
     void Images()
     {
+        GetComponent<SpriteRenderer>().sprite = frames[currentImage];
         // Stops the repeat once the index reaches the last frame.
         if (currentImage == (frames.Length - 1))
         {

@@ -37,6 +37,11 @@ namespace UnityEngine
     public sealed class AudioClip : Object { }
     public sealed class Sprite : Object { }
 
+    public sealed class SpriteRenderer : Component
+    {
+        public Sprite sprite { get; set; }
+    }
+
     public sealed class AudioSource : Behaviour
     {
         public bool isPlaying { get; private set; }
