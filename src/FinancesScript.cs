@@ -152,20 +152,22 @@ public class FinancesScript : MonoBehaviour {
 		branchname = branchnameinput.text.ToString();
 		accountnumber = accountnumberinput.text.ToString();
 		ifsccode = ifsccodeinput.text.ToString ();
+		int wireAmount;
 		if (amount == string.Empty || accountname == string.Empty || bankname == string.Empty || branchname == string.Empty || accountnumber == string.Empty || ifsccode == string.Empty)
 		{
 			StartCoroutine(ErrorAllFieldsDisplayer());
 		}
-		else if (int.Parse(amount) > GameManager.tambolacoins || int.Parse(amount) >= 10000)		
+		else if (!int.TryParse(amount, out wireAmount) || wireAmount > GameManager.tambolacoins || wireAmount >= 10000)
 		{
 			StartCoroutine(ErrorTextDisplayer());
 		}
-		else if (int.Parse(amount) < 50)
+		else if (wireAmount < 50)
 		{
 			StartCoroutine(ErrorMinimumTextDisplayer());
 		}
 		else
 		{
+			SubmitButtonWire.interactable = false;
 			StartCoroutine(wiretransfer());
 		}
 	}
@@ -206,20 +208,22 @@ public class FinancesScript : MonoBehaviour {
 		city = cityinput.text;
 		pincode = pincodeinput.text;
 		state = stateinput.text;
+		int chequeAmount;
 		if (amount == string.Empty || accountname == string.Empty || mobilenumber == string.Empty || address == string.Empty || city == string.Empty || pincode == string.Empty || state == string.Empty)
 		{
 			StartCoroutine(ErrorAllFieldsDisplayer());
 		}
-		else if (int.Parse(amount) > GameManager.tambolacoins || int.Parse(amount) >= 10000)
+		else if (!int.TryParse(amount, out chequeAmount) || chequeAmount > GameManager.tambolacoins || chequeAmount >= 10000)
 		{
 			StartCoroutine(ErrorTextDisplayer());
 		}
-		else if (int.Parse(amount) < 50)
+		else if (chequeAmount < 50)
 		{
 			StartCoroutine(ErrorMinimumTextDisplayer());
 		}
 		else
 		{
+			SubmitButtonCheque.interactable = false;
 			StartCoroutine(chequetransfer());
 		}
 	}
@@ -230,16 +234,18 @@ public class FinancesScript : MonoBehaviour {
 		transfertype = "paytm";
 		otpvalue = accountnameinputforpaytm.text;
 		mobilenumber = mobilenumberinputforpaytm.text;
-		if (int.Parse(amount) > GameManager.tambolacoins || int.Parse(amount) >= 10000)
+		int paytmAmount;
+		if (!int.TryParse(amount, out paytmAmount) || paytmAmount > GameManager.tambolacoins || paytmAmount >= 10000)
 		{
 			StartCoroutine(ErrorTextDisplayer());
 		}
-		else if (int.Parse(amount) < 50)
+		else if (paytmAmount < 50)
 		{
 			StartCoroutine(ErrorMinimumTextDisplayer());
 		}
 		else
 		{
+			SubmitButtonPaytm.interactable = false;
 			StartCoroutine(paytmtransfer());
 		}
 	}
@@ -278,6 +284,12 @@ public class FinancesScript : MonoBehaviour {
 		form.AddField("ifsccode", ifsccode);
 		WWW download1 = new WWW (finance_url, form);
 		yield return download1;
+		if (!string.IsNullOrEmpty(download1.error)) {
+			SubmitButtonWire.interactable = true;
+			popuppanel.gameObject.SetActive (true);
+			displaytext.text = "Request could not be completed. Please try again.";
+			yield break;
+		}
 		// Fire Event - cashoutwire
 		Dictionary<string, string> cashoutwireEvent = new Dictionary<string, string>();
 		cashoutwireEvent.Add("af_cashoutwire", "success");
@@ -310,6 +322,12 @@ public class FinancesScript : MonoBehaviour {
 		form.AddField("state", state);
 		WWW download1 = new WWW(finance_url,form);
 		yield return download1;
+		if (!string.IsNullOrEmpty(download1.error)) {
+			SubmitButtonCheque.interactable = true;
+			popuppanel.gameObject.SetActive (true);
+			displaytext.text = "Request could not be completed. Please try again.";
+			yield break;
+		}
 		// Fire Event - cashoutcheque
 		Dictionary<string, string> cashoutchequeEvent = new Dictionary<string, string>();
 		cashoutchequeEvent.Add("af_cashoutcheque", "success");
@@ -341,6 +359,12 @@ public class FinancesScript : MonoBehaviour {
 		WWW download1 = new WWW (finance_url, form);
 		yield return download1;
 	
+		if (!string.IsNullOrEmpty(download1.error)) {
+			SubmitButtonPaytm.interactable = true;
+			popuppanel.gameObject.SetActive (true);
+			displaytext.text = "Request could not be completed. Please try again.";
+			yield break;
+		}
 		// Fire Event - cashoutpaytm success
 		Dictionary<string, string> cashoutpaytmEvent = new Dictionary<string, string>();
 		cashoutpaytmEvent.Add("af_cashoutpaytm", "success");

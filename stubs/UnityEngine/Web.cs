@@ -36,6 +36,8 @@ namespace UnityEngine
         static readonly HttpClient client = new HttpClient(new SocketsHttpHandler { UseProxy = false }) { Timeout = TimeSpan.FromSeconds(10) };
 
         public string text { get; private set; }
+        // Null when an answer came, as in Unity; otherwise why none came.
+        public string error { get; private set; }
         public override bool keepWaiting { get { return false; } }
 
         public WWW(string url) : this(url, null) { }
@@ -45,16 +47,19 @@ namespace UnityEngine
         {
             text = "";
             string server = Environment.GetEnvironmentVariable("GAME_SERVER");
-            if (string.IsNullOrEmpty(server)) { Debug.Log("WWW: GAME_SERVER is not set, no request for " + url); return; }
+            if (string.IsNullOrEmpty(server)) { error = "GAME_SERVER is not set"; Debug.Log("WWW: " + error + ", no request for " + url); return; }
             try
             {
                 var request = new HttpRequestMessage(form == null ? HttpMethod.Get : HttpMethod.Post, server.TrimEnd('/') + new Uri(url).PathAndQuery);
                 if (form != null) request.Content = new StringContent(form.Encode(), Encoding.UTF8, "application/x-www-form-urlencoded");
                 using (var response = client.Send(request))
                 using (var reader = new StreamReader(response.Content.ReadAsStream(), Encoding.UTF8))
+                {
                     text = reader.ReadToEnd();
+                    if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+                }
             }
-            catch (Exception e) { Debug.Log("WWW: no answer for " + url + " (" + e.Message + ")"); }
+            catch (Exception e) { error = e.Message; Debug.Log("WWW: no answer for " + url + " (" + e.Message + ")"); }
         }
 
         public void Dispose() { }

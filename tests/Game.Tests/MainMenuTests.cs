@@ -93,6 +93,8 @@ public class MainMenuTests
     [Theory]
     [InlineData("wiresubmitbutton", "", "*Enter all Fields")]
     [InlineData("wiresubmitbutton", "100", "*Enter a valid amount")]
+    [InlineData("wiresubmitbutton", "12.5", "*Enter a valid amount")]
+    [InlineData("paytmsubmitbutton", "", "*Enter a valid amount")]
     [InlineData("chequesubmitbutton", "49", "*Enter minimum INR 50")]
     public void CashOutRefusesABadAmountWithItsMessage(string form, string amount, string message)
     {
