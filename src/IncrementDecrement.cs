@@ -28,18 +28,18 @@ public class IncrementDecrement : MonoBehaviour
     void Start()
     {
         value = 0;
-        // Slot 1 of each over (1, 10, 19) takes the wickets ladder, slot 9 (9, 18, 27) the runs
-        // ladder, and slots 2 to 8 the general ladder. Any other status matches no branch, and
-        // range keeps its previous value.
-        if (GameManager.buttonstatus == 1 || GameManager.buttonstatus == 10 || GameManager.buttonstatus == 19)
+        // Slot 1 of each over (1, 10, 19, 28, 37) takes the wickets ladder, slot 9 (9, 18, 27, 36,
+        // 45) the runs ladder, and slots 2 to 8 the general ladder. Any other status matches no
+        // branch, and range keeps its previous value.
+        if (GameManager.buttonstatus == 1 || GameManager.buttonstatus == 10 || GameManager.buttonstatus == 19 || GameManager.buttonstatus == 28 || GameManager.buttonstatus == 37)
             range = GameManager.defaultwicketsrange;
-        else if (GameManager.buttonstatus == 9 || GameManager.buttonstatus == 18 || GameManager.buttonstatus == 27)
+        else if (GameManager.buttonstatus == 9 || GameManager.buttonstatus == 18 || GameManager.buttonstatus == 27 || GameManager.buttonstatus == 36 || GameManager.buttonstatus == 45)
             range = GameManager.defaultrunsrange;
         else if (GameManager.buttonstatus > 1 && GameManager.buttonstatus < 9)
             range = GameManager.defaultgeneralrange;
         else if (GameManager.buttonstatus > 10 && GameManager.buttonstatus < 18)
             range = GameManager.defaultgeneralrange;
-        else if (GameManager.buttonstatus > 19 && GameManager.buttonstatus < 27)
+        else if ((GameManager.buttonstatus > 19 && GameManager.buttonstatus < 27) || (GameManager.buttonstatus > 28 && GameManager.buttonstatus < 36) || (GameManager.buttonstatus > 37 && GameManager.buttonstatus < 45))
             range = GameManager.defaultgeneralrange;
         Displayer.text = range;
 
@@ -58,7 +58,7 @@ public class IncrementDecrement : MonoBehaviour
     /// </summary>
     public void DecrementClicker()
     {
-        if (GameManager.buttonstatus == 1 || GameManager.buttonstatus == 10 || GameManager.buttonstatus == 19)
+        if (GameManager.buttonstatus == 1 || GameManager.buttonstatus == 10 || GameManager.buttonstatus == 19 || GameManager.buttonstatus == 28 || GameManager.buttonstatus == 37)
         {
             // The chain has no branch for its lowest band "0-1", so that band stays unchanged
             // whether or not it equals the minimum.
@@ -74,7 +74,7 @@ public class IncrementDecrement : MonoBehaviour
                     range = "5-7";
             }
         }
-        else if (GameManager.buttonstatus == 9 || GameManager.buttonstatus == 18 || GameManager.buttonstatus == 27)
+        else if (GameManager.buttonstatus == 9 || GameManager.buttonstatus == 18 || GameManager.buttonstatus == 27 || GameManager.buttonstatus == 36 || GameManager.buttonstatus == 45)
         {
             if (range != GameManager.minimumrunsrange)
             {
@@ -92,7 +92,7 @@ public class IncrementDecrement : MonoBehaviour
             if (range != GameManager.minimumgeneralrange)
             {
                 // General ladder from low to high: "0-1", "2-3", "4-5", "6". The same steps repeat
-                // below for overs 2 and 3.
+                // below for overs 2 to 5.
                 if (range == "2-3")
                     range = "0-1";
                 else if (range == "4-5")
@@ -113,7 +113,7 @@ public class IncrementDecrement : MonoBehaviour
                     range = "4-5";
             }
         }
-        else if (GameManager.buttonstatus > 19 && GameManager.buttonstatus < 27)
+        else if ((GameManager.buttonstatus > 19 && GameManager.buttonstatus < 27) || (GameManager.buttonstatus > 28 && GameManager.buttonstatus < 36) || (GameManager.buttonstatus > 37 && GameManager.buttonstatus < 45))
         {
             if (range != GameManager.minimumgeneralrange)
             {
@@ -136,7 +136,7 @@ public class IncrementDecrement : MonoBehaviour
     public void IncrementClicker()
     {
         Debug.Log(GameManager.buttonstatus);
-        if (GameManager.buttonstatus == 1 || GameManager.buttonstatus == 10 || GameManager.buttonstatus == 19)
+        if (GameManager.buttonstatus == 1 || GameManager.buttonstatus == 10 || GameManager.buttonstatus == 19 || GameManager.buttonstatus == 28 || GameManager.buttonstatus == 37)
         {
             // The maximum check and the missing branch for the top band both keep range at the top
             // of its ladder.
@@ -156,7 +156,7 @@ public class IncrementDecrement : MonoBehaviour
                 }
             }
         }
-        else if (GameManager.buttonstatus == 9 || GameManager.buttonstatus == 18 || GameManager.buttonstatus == 27)
+        else if (GameManager.buttonstatus == 9 || GameManager.buttonstatus == 18 || GameManager.buttonstatus == 27 || GameManager.buttonstatus == 36 || GameManager.buttonstatus == 45)
         {
             if (range != GameManager.maximumrunsrange)
             {
@@ -210,7 +210,7 @@ public class IncrementDecrement : MonoBehaviour
                 }
             }
         }
-        else if (GameManager.buttonstatus > 19 && GameManager.buttonstatus < 27)
+        else if ((GameManager.buttonstatus > 19 && GameManager.buttonstatus < 27) || (GameManager.buttonstatus > 28 && GameManager.buttonstatus < 36) || (GameManager.buttonstatus > 37 && GameManager.buttonstatus < 45))
         {
             if (range != GameManager.maximumgeneralrange)
             {

@@ -40,6 +40,8 @@ public class OverPredictionTests
     [InlineData(false, 2, 4, "Increment", "6", "6")]
     [InlineData(false, 3, 9, "Decrement", "0-5", "0-5")]
     [InlineData(false, 3, 9, "Increment", "16-20", "16-20")]
+    [InlineData(false, 4, 5, "Increment", "6", "6")]
+    [InlineData(false, 5, 1, "Increment", ">7", ">7")]
     [InlineData(true, 4, 3, "Decrement", "1", "<1")]
     [InlineData(true, 4, 3, "Increment", "4", ">4")]
     [InlineData(true, 5, 9, "Decrement", "5", "<5")]
