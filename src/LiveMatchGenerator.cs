@@ -185,6 +185,7 @@ public class LiveMatchGenerator : MonoBehaviour
         
             WWW www = new WWW(url);
             yield return www;
+            BallDetails.Clear();
             string[] splittedballdetails = www.text.ToString().Split('@');
             for (int i = 0; i < splittedballdetails.Length; i++)
             {
