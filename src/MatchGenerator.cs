@@ -284,6 +284,7 @@ public class MatchGenerator : MonoBehaviour
     {
         WWW www = new WWW(url);
         yield return www;
+        BallClearer();
         string[] splittedballdetails = www.text.ToString().Split(new[] { "@" }, StringSplitOptions.None);
 
         for (int i = 0; i < splittedballdetails.Length; i++)

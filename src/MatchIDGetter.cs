@@ -254,13 +254,12 @@ public class MatchIDGetter : MonoBehaviour
     }
 
     /// <summary>
-    /// Splits record i on "@" and appends its fields; i must be below Matches.Count. IconCreator
-    /// reads indices up to 22, so a record needs at least 23 fields. Callers must clear
-    /// MatchDetails afterwards. If an exception skips that clear, the next record's fields land
-    /// after the stale ones and index 0 still reads the old record.
+    /// Splits record i on "@" into MatchDetails, emptied first; i must be below Matches.Count.
+    /// IconCreator reads indices up to 22, so a record needs at least 23 fields.
     /// </summary>
     void MatchDetailSplitter(int i)
     {
+        MatchDetails.Clear();
         String[] split = Matches[i].Split(new string[] { "@" }, StringSplitOptions.None);
         for (int variableSplit = 0; variableSplit < split.Length; variableSplit++)
             MatchDetails.Add(split[variableSplit]);

@@ -179,6 +179,7 @@ public class MatchLiveIDGetter : MonoBehaviour
     }
     void MatchDetailSplitter(int i)
     {
+        MatchDetails.Clear();
         string[] Matchesfullstring = Matches[i].Split(new string[] { "@" },
                                                         System.StringSplitOptions.None);
         for (int k = 0; k < Matchesfullstring.Length; k++)
