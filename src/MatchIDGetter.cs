@@ -161,6 +161,14 @@ public class MatchIDGetter : MonoBehaviour
 
             // MatchSplitter appends, so the list is emptied first.
             Matches.Clear();
+            URLsList.Clear();
+            finalscorefirstinnings.Clear();
+            finalscoresecondinnings.Clear();
+            firstinningses.Clear();
+            MatchEnd1Overs.Clear();
+            MatchEnd2Overs.Clear();
+            firstinningsteam.Clear();
+            secondinningsteam.Clear();
 
             //Destroy existing Icons
 

@@ -113,6 +113,15 @@ public class MatchLiveIDGetter : MonoBehaviour
         if (webdata != string.Empty)
         {
             Matches.Clear();
+            URLsList.Clear();
+            IconsList.Clear();
+            finalscorefirstinnings.Clear();
+            finalscoresecondinnings.Clear();
+            firstinningses.Clear();
+            MatchEnd1Overs.Clear();
+            MatchEnd2Overs.Clear();
+            firstinningsteam.Clear();
+            secondinningsteam.Clear();
             IconDestroyer(Icon1);
             IconDestroyer(Icon2);
             IconDestroyer(Icon3);
@@ -132,6 +141,15 @@ public class MatchLiveIDGetter : MonoBehaviour
 
             NoDataText.text = "No matches in next couple of hours. Check back after a while";
             IconDestroyer(Icon1);
+            IconDestroyer(Icon2);
+            IconDestroyer(Icon3);
+            IconDestroyer(Icon4);
+            IconDestroyer(Icon5);
+            IconDestroyer(Icon6);
+            IconDestroyer(Icon7);
+            IconDestroyer(Icon8);
+            IconDestroyer(Icon9);
+            IconDestroyer(Icon10);
             Icon1.GetComponent<Button>().interactable = false;
             Icon1.transform.GetChild(2).gameObject.SetActive(false);
             Icon1.transform.GetChild(3).gameObject.SetActive(false);
