@@ -275,9 +275,8 @@ public class MatchIDGetter : MonoBehaviour
 
     /// <summary>
     /// Fills slots 1 to N in order, for N from 1 to 10, and disables the rest. An N above 10
-    /// matches no branch, so nothing is filled and the slots keep IconDestroyer's reset with their
-    /// previous interactable state. N is never 0 here, because splitting a non-empty string always
-    /// yields at least one record.
+    /// fills the ten slots with the first ten records. N is never 0 here, because splitting a
+    /// non-empty string always yields at least one record.
     /// </summary>
     void IconActivator()
     {
@@ -510,7 +509,7 @@ public class MatchIDGetter : MonoBehaviour
             Icon10.transform.GetChild(2).gameObject.SetActive(false);
             Icon10.transform.GetChild(3).gameObject.SetActive(false);
         }
-        else if (Matches.Count == 10)
+        else if (Matches.Count >= 10)
         {
             IconCreator(Icon1, 0);
             IconCreator(Icon2, 1);

@@ -507,7 +507,7 @@ public class MatchLiveIDGetter : MonoBehaviour
             Icon9Active = true;
             Icon10Active = false;
         }
-        else if (Matches.Count == 10)
+        else if (Matches.Count >= 10)
         {
             IconCreator(Icon1, 0);
             IconCreator(Icon2, 1);

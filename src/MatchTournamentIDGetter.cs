@@ -215,7 +215,7 @@ public class MatchTournamentIDGetter : MonoBehaviour
 			Icon9Active = true;
 			Icon10Active = false;
 		} 
-		else if (Matches.Count == 10)
+		else if (Matches.Count >= 10)
 		{
 			Icon1Active = true;
 			Icon2Active = true;
