@@ -63,7 +63,7 @@ public class OTPScript : MonoBehaviour {
 			yield return download1;
 			
 			answer = download1.text.ToString();
-			if (answer != "MisMatch") 
+			if (string.IsNullOrEmpty(download1.error) && answer != "MisMatch" && answer.Split('#').Length >= 10) 
 			{
 				SaveAndLoad.Save ();
 
