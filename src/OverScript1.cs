@@ -140,7 +140,7 @@ public class OverScript1 : MonoBehaviour
         // on every click, accepted or not.
         IncrementDecrement.range = GameManager.defaultwicketsrange;
         GameManager.okclicked = false;
-        if (this.name == "Over1")
+        if (this.name == "Over1" && GameManager.row1limitnumbers <6 && GameManager.column1limitnumbers <2)
         {
             
             if (Button1Selected)
@@ -169,7 +169,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 0;
             }
         }
-        else if (this.name == "Over2")
+        else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column1limitnumbers < 2)
         {
             if (Button1Selected)
             {
@@ -183,7 +183,7 @@ public class OverScript1 : MonoBehaviour
                 Ranger.SetActive(false);
             }
         }
-        else if (this.name == "Over3")
+        else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column1limitnumbers < 2)
         {
             if (Button1Selected)
             {
@@ -197,7 +197,7 @@ public class OverScript1 : MonoBehaviour
                 Ranger.SetActive(false);
             }
         }
-        else if (this.name == "Over4")
+        else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column1limitnumbers < 2)
         {
             if (Button1Selected)
             {
@@ -211,7 +211,7 @@ public class OverScript1 : MonoBehaviour
                 Ranger.SetActive(false);
             }
         }
-        else if (this.name == "Over5")
+        else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column1limitnumbers < 2)
         {
             if (Button1Selected)
             {
