@@ -7,7 +7,7 @@ public class PlayerScoreList : MonoBehaviour
 {
 
     /// <summary>
-    /// Static, so shared by all instances; each Start appends five more.
+    /// Static, so shared by all instances; each Start refills it with five.
     /// </summary>
     public static List<Text> AITexts = new List<Text> ();
 
@@ -17,6 +17,7 @@ public class PlayerScoreList : MonoBehaviour
     void Start ()
     {
         // Insertion order fixes each label's index.
+        AITexts.Clear();
         AITexts.Add(AIWon_Text);
         AITexts.Add(AIWon2_Text);
         AITexts.Add(AIWon3_Text);
