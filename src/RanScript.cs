@@ -2496,137 +2496,137 @@ public class RanScript : MonoBehaviour
 
     private void goldpowerup()
     {
-        if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos1val != 0 && !but1selected)
+        if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos1val != 0 && !but1selected && !icon1exists)
         {
             icon1gold.gameObject.SetActive(true);
             icon1exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val != 0 && !but27selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val != 0 && !but27selected && !icon27exists)
         {
             icon27gold.gameObject.SetActive(true);
             icon27exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val != 0 && !but2selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val != 0 && !but2selected && !icon2exists)
         {
             icon2gold.gameObject.SetActive(true);
             icon2exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val != 0 && !but26selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val != 0 && !but26selected && !icon26exists)
         {
             icon26gold.gameObject.SetActive(true);
             icon26exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val != 0 && !but3selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val != 0 && !but3selected && !icon3exists)
         {
             icon3gold.gameObject.SetActive(true);
             icon3exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val != 0 && !but25selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val != 0 && !but25selected && !icon25exists)
         {
             icon25gold.gameObject.SetActive(true);
             icon25exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val != 0 && !but4selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val != 0 && !but4selected && !icon4exists)
         {
             icon4gold.gameObject.SetActive(true);
             icon4exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val != 0 && !but24selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val != 0 && !but24selected && !icon24exists)
         {
             icon24gold.gameObject.SetActive(true);
             icon24exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val != 0 && !but5selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val != 0 && !but5selected && !icon5exists)
         {
             icon5gold.gameObject.SetActive(true);
             icon5exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val != 0 && !but23selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val != 0 && !but23selected && !icon23exists)
         {
             icon23gold.gameObject.SetActive(true);
             icon23exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val != 0 && !but6selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val != 0 && !but6selected && !icon6exists)
         {
             icon6gold.gameObject.SetActive(true);
             icon6exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val != 0 && !but22selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val != 0 && !but22selected && !icon22exists)
         {
             icon22gold.gameObject.SetActive(true);
             icon22exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val != 0 && !but7selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val != 0 && !but7selected && !icon7exists)
         {
             icon7gold.gameObject.SetActive(true);
             icon7exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val != 0 && !but21selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val != 0 && !but21selected && !icon21exists)
         {
             icon21gold.gameObject.SetActive(true);
             icon21exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val != 0 && !but8selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val != 0 && !but8selected && !icon8exists)
         {
             icon8gold.gameObject.SetActive(true);
             icon8exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val != 0 && !but20selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val != 0 && !but20selected && !icon20exists)
         {
             icon20gold.gameObject.SetActive(true);
             icon20exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val != 0 && !but9selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val != 0 && !but9selected && !icon9exists)
         {
             icon9gold.gameObject.SetActive(true);
             icon9exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val != 0 && !but19selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val != 0 && !but19selected && !icon19exists)
         {
             icon19gold.gameObject.SetActive(true);
             icon19exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val != 0 && !but10selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val != 0 && !but10selected && !icon10exists)
         {
             icon10gold.gameObject.SetActive(true);
             icon10exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val != 0 && !but18selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val != 0 && !but18selected && !icon18exists)
         {
             icon18gold.gameObject.SetActive(true);
             icon18exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val != 0 && !but11selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val != 0 && !but11selected && !icon11exists)
         {
             icon11gold.gameObject.SetActive(true);
             icon11exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val != 0 && !but17selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val != 0 && !but17selected && !icon17exists)
         {
             icon17gold.gameObject.SetActive(true);
             icon17exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val != 0 && !but12selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val != 0 && !but12selected && !icon12exists)
         {
             icon12gold.gameObject.SetActive(true);
             icon12exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val != 0 && !but16selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val != 0 && !but16selected && !icon16exists)
         {
             icon16gold.gameObject.SetActive(true);
             icon16exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val != 0 && !but13selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val != 0 && !but13selected && !icon13exists)
         {
             icon13gold.gameObject.SetActive(true);
             icon13exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val != 0 && !but15selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val != 0 && !but15selected && !icon15exists)
         {
             icon15gold.gameObject.SetActive(true);
             icon15exists = true;
         }
-        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val != 0 && !but14selected)
+        else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val != 0 && !but14selected && !icon14exists)
         {
             icon14gold.gameObject.SetActive(true);
             icon14exists = true;

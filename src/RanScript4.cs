@@ -2357,137 +2357,137 @@ public class RanScript4 : MonoBehaviour {
 
     void goldpowerup()
     {
-        if(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val != 0 && but1selected == false)
+        if(GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos1val != 0 && but1selected == false && icon1exists == false)
         {
             icon1gold.gameObject.SetActive(true);
             icon1exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val != 0 && but27selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos27val != 0 && but27selected == false && icon27exists == false)
         {
             icon27gold.gameObject.SetActive(true);
             icon27exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val != 0 && but2selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos2val != 0 && but2selected == false && icon2exists == false)
         {
             icon2gold.gameObject.SetActive(true);
             icon2exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val != 0 && but26selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos26val != 0 && but26selected == false && icon26exists == false)
         {
             icon26gold.gameObject.SetActive(true);
             icon26exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val != 0 && but3selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos3val != 0 && but3selected == false && icon3exists == false)
         {
             icon3gold.gameObject.SetActive(true);
             icon3exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val != 0 && but25selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos25val != 0 && but25selected == false && icon25exists == false)
         {
             icon25gold.gameObject.SetActive(true);
             icon25exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val != 0 && but4selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos4val != 0 && but4selected == false && icon4exists == false)
         {
             icon4gold.gameObject.SetActive(true);
             icon4exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val != 0 && but24selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos24val != 0 && but24selected == false && icon24exists == false)
         {
             icon24gold.gameObject.SetActive(true);
             icon24exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val != 0 && but5selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos5val != 0 && but5selected == false && icon5exists == false)
         {
             icon5gold.gameObject.SetActive(true);
             icon5exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val != 0 && but23selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos23val != 0 && but23selected == false && icon23exists == false)
         {
             icon23gold.gameObject.SetActive(true);
             icon23exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val != 0 && but6selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos6val != 0 && but6selected == false && icon6exists == false)
         {
             icon6gold.gameObject.SetActive(true);
             icon6exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val != 0 && but22selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos22val != 0 && but22selected == false && icon22exists == false)
         {
             icon22gold.gameObject.SetActive(true);
             icon22exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val != 0 && but7selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos7val != 0 && but7selected == false && icon7exists == false)
         {
             icon7gold.gameObject.SetActive(true);
             icon7exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val != 0 && but21selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos21val != 0 && but21selected == false && icon21exists == false)
         {
             icon21gold.gameObject.SetActive(true);
             icon21exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val != 0 && but8selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos8val != 0 && but8selected == false && icon8exists == false)
         {
             icon8gold.gameObject.SetActive(true);
             icon8exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val != 0 && but20selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos20val != 0 && but20selected == false && icon20exists == false)
         {
             icon20gold.gameObject.SetActive(true);
             icon20exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val != 0 && but9selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos9val != 0 && but9selected == false && icon9exists == false)
         {
             icon9gold.gameObject.SetActive(true);
             icon9exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val != 0 && but19selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos19val != 0 && but19selected == false && icon19exists == false)
         {
             icon19gold.gameObject.SetActive(true);
             icon19exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val != 0 && but10selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos10val != 0 && but10selected == false && icon10exists == false)
         {
             icon10gold.gameObject.SetActive(true);
             icon10exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val != 0 && but18selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos18val != 0 && but18selected == false && icon18exists == false)
         {
             icon18gold.gameObject.SetActive(true);
             icon18exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val != 0 && but11selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos11val != 0 && but11selected == false && icon11exists == false)
         {
             icon11gold.gameObject.SetActive(true);
             icon11exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val != 0 && but17selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos17val != 0 && but17selected == false && icon17exists == false)
         {
             icon17gold.gameObject.SetActive(true);
             icon17exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val != 0 && but12selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos12val != 0 && but12selected == false && icon12exists == false)
         {
             icon12gold.gameObject.SetActive(true);
             icon12exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val != 0 && but16selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos16val != 0 && but16selected == false && icon16exists == false)
         {
             icon16gold.gameObject.SetActive(true);
             icon16exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val != 0 && but13selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos13val != 0 && but13selected == false && icon13exists == false)
         {
             icon13gold.gameObject.SetActive(true);
             icon13exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val != 0 && but15selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos15val != 0 && but15selected == false && icon15exists == false)
         {
             icon15gold.gameObject.SetActive(true);
             icon15exists = true;
         }
-        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val != 0 && but14selected == false)
+        else if (GameObject.Find("ValueGenerator4").GetComponent<ValueGenerator4>().pos14val != 0 && but14selected == false && icon14exists == false)
         {
             icon14gold.gameObject.SetActive(true);
             icon14exists = true;
