@@ -41,8 +41,8 @@ public class VolumeSetting : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the flag, the two buttons and the analytics event change here. source is left as it is;
-    /// Start is where the flag is applied to it.
+    /// The flag, the two buttons, the analytics event and source change here;
+    /// Start also applies the flag to source.
     /// </summary>
     public void onmusic()
     {
@@ -51,6 +51,8 @@ public class VolumeSetting : MonoBehaviour
         AppsFlyer.trackRichEvent("af_togglesoundon", eventValue6);
         musicoff.gameObject.SetActive(false);
         musicon.gameObject.SetActive(true);
+        source.mute = true;
+        source.Pause();
         GameManager.MusicOnOff = false; ;
     }
 
@@ -61,6 +63,8 @@ public class VolumeSetting : MonoBehaviour
         AppsFlyer.trackRichEvent("af_togglesoundonoff", eventValue6);
         musicoff.gameObject.SetActive(true);
         musicon.gameObject.SetActive(false);
+        source.mute = false;
+        source.Play();
         GameManager.MusicOnOff = true;
     }
 }

@@ -85,9 +85,13 @@ public class MainMenuTests
     public void MusicOffIsKeptAndMutesTheMusicAfterAReload()
     {
         Harness.Start("NewScene");
-        Harness.Run("click MainMenu.Settingsopen", "click VolumeSetting.onmusic", "click MainMenu.home", "wait 0.5");
+        Harness.Run("click MainMenu.Settingsopen", "click VolumeSetting.onmusic");
+        Assert.True(Engine.FindAny("VolumeSetting").GetComponent<AudioSource>().mute);
+        Harness.Run("click MainMenu.home", "wait 0.5");
         Assert.Equal(new[] { "active", "inactive" }, new[] { Show("VolumeSetting.musicon"), Show("VolumeSetting.musicoff") });
         Assert.True(Engine.FindAny("VolumeSetting").GetComponent<AudioSource>().mute);
+        Harness.Run("click VolumeSetting.offmusic");
+        Assert.True(Engine.FindAny("VolumeSetting").GetComponent<AudioSource>().isPlaying);
     }
 
     [Theory]
