@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using UnityEngine;
 using GreedyGameAds.Ads;
 using UnityEngine.SceneManagement;
 using GreedyGameAds.Enums;
