@@ -746,7 +746,6 @@ public class MatchLiveIDGetter : MonoBehaviour
             secondinningsteam.Add(teama);
         }
 
-        string[] oS1 = MatchDetails[11].Split(new string[] { "." }, StringSplitOptions.None);
         int1overs = dp1[0];
         int11overs = dp1[1];
         string[] oS2 = MatchDetails[13].Split(new string[] { "." }, StringSplitOptions.None);
