@@ -54,10 +54,7 @@ namespace UnityEngine
                 if (form != null) request.Content = new StringContent(form.Encode(), Encoding.UTF8, "application/x-www-form-urlencoded");
                 using (var response = client.Send(request))
                 using (var reader = new StreamReader(response.Content.ReadAsStream(), Encoding.UTF8))
-                {
                     text = reader.ReadToEnd();
-                    if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
-                }
             }
             catch (Exception e) { error = e.Message; Debug.Log("WWW: no answer for " + url + " (" + e.Message + ")"); }
         }
