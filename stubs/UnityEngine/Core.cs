@@ -74,8 +74,9 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
+            bool was = activeInHierarchy;
             active = value;
-            if (value) Engine.Awaken(this);
+            if (value) Engine.Awaken(this, !was);
         }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -287,14 +288,17 @@ namespace UnityEngine
             if (m.awoken || !Alive(m)) return;
             m.awoken = true;
             Send(m, "Awake");
+            Send(m, "OnEnable");
         }
 
-        // Awake of every script in go's hierarchy that is now active and has not woken yet (held back while a scene is built).
-        internal static void Awaken(GameObject go)
+        // Awake and OnEnable of every script in go's hierarchy that is now active and has not woken yet (held back while a
+        // scene is built); with enable, OnEnable of those that woke before too (the hierarchy has just become active).
+        internal static void Awaken(GameObject go, bool enable = false)
         {
             if (building || !go.activeInHierarchy) return;
-            foreach (var c in go.components.ToArray()) if (c is MonoBehaviour m) Wake(m);
-            foreach (var child in go.transform.children.ToArray()) Awaken(child.gameObject);
+            foreach (var c in go.components.ToArray())
+                if (c is MonoBehaviour m) { if (!m.awoken) Wake(m); else if (enable && Alive(m)) Send(m, "OnEnable"); }
+            foreach (var child in go.transform.children.ToArray()) Awaken(child.gameObject, enable);
         }
 
         static void Kill(GameObject go)
