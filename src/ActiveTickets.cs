@@ -62,6 +62,7 @@ public class ActiveTickets : MonoBehaviour
 		GameManager.hattrickallowedsaved= true;
 		GameManager.chowkahallowedsaved = true;
 		GameManager.fiveinarowallowedsaved= true;
+		ClaimButton.interactable = false;
 
 		StartCoroutine(ActiveTicket());
 
@@ -456,6 +457,7 @@ public class ActiveTickets : MonoBehaviour
 
 		Debug.Log(GameManager.AutoGenerateSavedNumbers.Count);
 		TicketView.gameObject.SetActive(true);
+		ClaimButton.interactable = false;
 		AutoGenerateCreateSavedTicket.assigner();
 		ticketsubdetails.Clear();
 	}
@@ -529,6 +531,7 @@ public class ActiveTickets : MonoBehaviour
 
 		TicketView.gameObject.SetActive(true);
 		AutoGenerateCreateSavedTicket.assigner();
+		ClaimButton.interactable = true;
 		GameObject.Find("TicketViewScripts").GetComponent<TicketValidator>().starter();
 		ticketdetails.Clear();
 		ticketsubdetails.Clear();
@@ -1396,7 +1399,6 @@ public class ActiveTickets : MonoBehaviour
 	public void TicketViewCloser()
 	{
 		starter();
-		ClaimButton.interactable = true;
 		AutoGenerateCreateSavedTicket.textdefaulter();
 		TicketView.gameObject.SetActive(false);
 

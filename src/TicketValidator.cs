@@ -1859,7 +1859,8 @@ public class TicketValidator : MonoBehaviour {
 
     public void claimer()
     {
-        StartCoroutine(RetrieveData());
+        if (rewardsclaimbutton.interactable)
+            StartCoroutine(RetrieveData());
     }
 
 

@@ -75,6 +75,19 @@ public class ActiveTicketsTests
         Assert.Empty(Engine.Errors);
     }
 
+    // A viewed ticket is not graded: its claim pays nothing and leaves it unclaimed.
+    [Fact]
+    public void ViewedTicketIsNotClaimed()
+    {
+        Open(("ai1", "ai", Chowkah12, "coins", 6), ("ai2", "ai", Active15, "coins", 6));
+        Harness.Run("click ActiveTickets.ButtonClicker1Claims", "wait 1", "click TicketValidator.claimer", "wait 1");
+        int coins = Harness.Server.Users["demoplayer"].TambolaCoins;
+        Harness.Run("click ActiveTickets.TicketViewCloser", "wait 1", "click ActiveTickets.ButtonClicker1View", "wait 1",
+            "click TicketValidator.claimer", "wait 1");
+        Assert.Equal(coins, Harness.Server.Users["demoplayer"].TambolaCoins);
+        Assert.False(Harness.Server.Tickets[2].Claimed);
+    }
+
     // The prize is the best award the hits earn, at the saved ticket's size, currency and cost.
     [Theory]
     [InlineData("2@10@21@1@3@4@5@6@7@8@9@11", "gold", "3", "0% Cashback", "0")]
