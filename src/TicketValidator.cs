@@ -99,6 +99,13 @@ public class TicketValidator : MonoBehaviour {
         Elightsfate.gameObject.SetActive(false);
         Glider.gameObject.SetActive(false);
         Lessthanthree.gameObject.SetActive(false);
+        ImageGoldIcon.gameObject.SetActive(false);
+        ImageCoinIcon.gameObject.SetActive(false);
+        ImageGoldResultIcon.gameObject.SetActive(false);
+        ImageCoinResultIcon.gameObject.SetActive(false);
+        BalanceGoldIcon.gameObject.SetActive(false);
+        BalanceCoinIcon.gameObject.SetActive(false);
+        BalanceText.text = "";
         matchreward=0;
         goldreward = 0;
         matchreward4 = 0;
