@@ -428,6 +428,7 @@ public class ActiveTickets : MonoBehaviour
 
 	IEnumerator GetTicketIDDetails()
 	{
+		MatchNameText.text = ticketdetails[2];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		WWWForm form = new WWWForm();
 		form.AddField("ticketid", GameManager.claimingticketid);
@@ -464,6 +465,7 @@ public class ActiveTickets : MonoBehaviour
 	IEnumerator GetTicketClaimDetails()
 	{
 		ticketsubdetails.Clear();
+		MatchNameText.text = ticketdetails[2];
 		string url2 = "http://game-server.example/admin/ticket/get_ticket_details";
 		Debug.Log(GameManager.claimingticketid+ "GameManager.claimingticketid");
 		WWWForm form = new WWWForm();
@@ -752,7 +754,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match1.text = ticketdetails[2];
 		Date1Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode1.text = "fantasy";
@@ -825,7 +826,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match2.text = ticketdetails[2];
 		Date2Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode2.text = "fantasy";
@@ -893,7 +893,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match3.text = ticketdetails[2];
 		Date3Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode3.text = "fantasy";
@@ -957,7 +956,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match4.text = ticketdetails[2];
 		Date4Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode4.text = "fantasy";
@@ -1021,7 +1019,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match5.text = ticketdetails[2];
 		Date5Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode5.text = "fantasy";
@@ -1085,7 +1082,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match6.text = ticketdetails[2];
 		Date6Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode6.text = "fantasy";
@@ -1151,7 +1147,6 @@ public class ActiveTickets : MonoBehaviour
 		int nocells = GameManager.savednocells = int.Parse(ticketdetails[4]);
 		Match7.text = ticketdetails[2];
 		Date7Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode7.text = "fantasy";
@@ -1214,7 +1209,6 @@ public class ActiveTickets : MonoBehaviour
 
 		Match8.text = ticketdetails[2];
 		Date8Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode8.text = "fantasy";
@@ -1278,7 +1272,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match9.text = ticketdetails[2];
 		Date9Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode9.text = "fantasy";
@@ -1342,7 +1335,6 @@ public class ActiveTickets : MonoBehaviour
 		}
 		Match10.text = ticketdetails[2];
 		Date10Text.text = ticketdetails[7];
-		MatchNameText.text = ticketdetails[2];
 		if (ticketdetails[3] == "ai")
 		{
 			Mode10.text = "fantasy";

@@ -88,6 +88,20 @@ public class ActiveTicketsTests
         Assert.False(Harness.Server.Tickets[2].Claimed);
     }
 
+    // After a gold claim, a coins ticket shows only the coins icons, no old balance, and its own match as the title.
+    [Fact]
+    public void ResultShowsTheOpenedTicketOnly()
+    {
+        Open(("ai1", "ai", Chowkah12, "gold", 500), ("ai1", "ai", Chowkah12, "coins", 6), ("ai2", "live", Active15, "coins", 6));
+        Harness.Run("click ActiveTickets.ButtonClicker1Claims", "wait 1", "click TicketValidator.claimer", "wait 1",
+            "click ActiveTickets.TicketViewCloser", "wait 1", "click ActiveTickets.ButtonClicker1Claims", "wait 1");
+        var r = Result;
+        Assert.Equal(new[] { false, false, true, true, false, false }, new[] { r.ImageGoldIcon.gameObject.activeSelf,
+            r.ImageGoldResultIcon.gameObject.activeSelf, r.ImageCoinIcon.gameObject.activeSelf, r.ImageCoinResultIcon.gameObject.activeSelf,
+            r.BalanceGoldIcon.activeSelf, r.BalanceCoinIcon.activeSelf });
+        Assert.Equal(new[] { "", "ai1" }, new[] { r.BalanceText.text, List.MatchNameText.text });
+    }
+
     // The prize is the best award the hits earn, at the saved ticket's size, currency and cost.
     [Theory]
     [InlineData("2@10@21@1@3@4@5@6@7@8@9@11", "gold", "3", "0% Cashback", "0")]
