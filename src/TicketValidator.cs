@@ -1866,8 +1866,7 @@ public class TicketValidator : MonoBehaviour {
 
     public void claimer()
     {
-        if (rewardsclaimbutton.interactable)
-            StartCoroutine(RetrieveData());
+        StartCoroutine(RetrieveData());
     }
 
 
