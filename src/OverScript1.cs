@@ -24,8 +24,8 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     bool Over1ClickAllowed, Over2ClickAllowed, Over3ClickAllowed, Over4ClickAllowed, Over5ClickAllowed;
     /// <summary>
-    /// Ranger is hidden when a box is deselected. In Button1Click for Over1 that happens only
-    /// outside tournament mode, where TournamentRangerPanel is hidden instead.
+    /// Unpicker hides Ranger when a box is deselected outside tournament mode, and
+    /// TournamentRangerPanel in tournament mode.
     /// </summary>
     public GameObject Ranger, RangerPanel;
 
@@ -42,8 +42,8 @@ public class OverScript1 : MonoBehaviour
 
     /// <summary>
     /// Opens the tournament range panel only while this over's row counter is below 6, the same cap
-    /// the click handlers use. It never closes the panel, because deselection does that. With an
-    /// unmatched name the panel stays as it was.
+    /// the click handlers use. It is called on a pick only; an un-pick closes the panel (Unpicker).
+    /// With an unmatched name the panel stays as it was.
     /// </summary>
     void RangerPanelInitiater()
     {
@@ -93,9 +93,46 @@ public class OverScript1 : MonoBehaviour
     }
 
     /// <summary>
+    /// Un-picks column index col of over over. It closes the open pick panel and, in tournament
+    /// mode, takes back a pick that OK stored: the cell's label, its OverNValues entry and its row
+    /// and column count.
+    /// </summary>
+    void Unpicker(int over, int col)
+    {
+        if (!GameManager.tournamentmode)
+        {
+            Ranger.SetActive(false);
+            return;
+        }
+        TournamentRangerPanel.SetActive(false);
+        List<string> values = new List<string>[] { GameManager.Over1Values, GameManager.Over2Values, GameManager.Over3Values, GameManager.Over4Values, GameManager.Over5Values }[over - 1];
+        // A cell un-picked before its OK stored nothing and was not counted.
+        if (values[col] == null)
+        {
+            return;
+        }
+        values[col] = null;
+        new Text[] { Button1Text, Button2Text, Button3Text, Button4Text, Button5Text, Button6Text, Button7Text, Button8Text, Button9Text }[col].text = "";
+        if (over == 1) GameManager.row1limitnumbers--;
+        else if (over == 2) GameManager.row2limitnumbers--;
+        else if (over == 3) GameManager.row3limitnumbers--;
+        else if (over == 4) GameManager.row4limitnumbers--;
+        else if (over == 5) GameManager.row5limitnumbers--;
+        if (col == 0) GameManager.column1limitnumbers--;
+        else if (col == 1) GameManager.column2limitnumbers--;
+        else if (col == 2) GameManager.column3limitnumbers--;
+        else if (col == 3) GameManager.column4limitnumbers--;
+        else if (col == 4) GameManager.column5limitnumbers--;
+        else if (col == 5) GameManager.column6limitnumbers--;
+        else if (col == 6) GameManager.column7limitnumbers--;
+        else if (col == 7) GameManager.column8limitnumbers--;
+        else if (col == 8) GameManager.column9limitnumbers--;
+    }
+
+    /// <summary>
     /// Column 1 handler. It sets the wickets range instead of the general one, and it is the only
-    /// handler that clears GameManager.okclicked. Here the toggle runs before the tournament panel
-    /// check, and the list update runs after all the limit checks.
+    /// handler that clears GameManager.okclicked. Here the toggle runs first, and the list update
+    /// runs after all the limit checks.
     /// </summary>
     public void Button1Click()
     {
@@ -130,12 +167,6 @@ public class OverScript1 : MonoBehaviour
             ButtonClicker.clicker(Over1ClickAllowed, Button1Selected, Button1);
             Button1Selected = GameManager.temp;
         }
-        // The tournament panel check needs only tournament mode, selection allowed and the column
-        // counter below 2. RangerPanelInitiater then adds the row check.
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed &&  GameManager.column1limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         // Column 1 edits wickets, so the shared range editor gets the wickets default. It is set
         // on every click, accepted or not.
         IncrementDecrement.range = GameManager.defaultwicketsrange;
@@ -155,16 +186,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(0);
-                // Only this branch picks the panel by mode. The other overs hide Ranger on
-                // deselection.
-                if (GameManager.tournamentmode)
-                {
-                    TournamentRangerPanel.SetActive(false);
-                }
-                else
-                {
-                    Ranger.SetActive(false);
-                }
+                Unpicker(1, 0);
                 // buttonstatus goes back to 0 only here, on deselecting Over 1's first box.
                 GameManager.buttonstatus = 0;
             }
@@ -180,7 +202,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons2.Remove(0);
-                Ranger.SetActive(false);
+                Unpicker(2, 0);
             }
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column1limitnumbers < 2)
@@ -194,7 +216,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons3.Remove(0);
-                Ranger.SetActive(false);
+                Unpicker(3, 0);
             }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column1limitnumbers < 2)
@@ -208,7 +230,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons4.Remove(0);
-                Ranger.SetActive(false);
+                Unpicker(4, 0);
             }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column1limitnumbers < 2)
@@ -222,8 +244,15 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons5.Remove(0);
-                Ranger.SetActive(false);
+                Unpicker(5, 0);
             }
+        }
+        // The tournament panel opens only on a pick, once buttonstatus names the cell: it needs
+        // tournament mode, selection allowed and the column counter below 2. RangerPanelInitiater
+        // then adds the row check.
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed &&  GameManager.column1limitnumbers < 2 && Button1Selected)
+        {
+            RangerPanelInitiater();
         }
         // Logs the Over1 list count whichever over was clicked.
         Debug.Log(GameManager.SelectedButtons1.Count);
@@ -235,12 +264,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button2Click()
     {
-        // The panel check runs before the range is set and before the toggle, and it ignores
-        // whether the toggle is accepted.
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column2limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         // Set on every click, including clicks the limits turn down.
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         // The same caps apply: row counter below 6 and column 2's counter below 2.
@@ -261,8 +284,8 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(1);
-                // Deselection hides Ranger in both modes and leaves buttonstatus unchanged.
-                Ranger.SetActive(false);
+                // Deselection goes through Unpicker and leaves buttonstatus unchanged.
+                Unpicker(1, 1);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column2limitnumbers < 2)
@@ -276,7 +299,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 11;
             }
             else
-            { GameManager.SelectedButtons2.Remove(1); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(1); Unpicker(2, 1); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column2limitnumbers < 2)
@@ -291,7 +314,7 @@ public class OverScript1 : MonoBehaviour
 
             }
             else
-            { GameManager.SelectedButtons3.Remove(1); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(1); Unpicker(3, 1); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column2limitnumbers < 2)
         {
@@ -304,7 +327,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 29;
             }
             else
-            { GameManager.SelectedButtons4.Remove(1); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(1); Unpicker(4, 1); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column2limitnumbers < 2)
         {
@@ -316,10 +339,15 @@ public class OverScript1 : MonoBehaviour
                 // Over 5, column 2: 4 * 9 + 2 = 38.
                 GameManager.buttonstatus = 38;
             }
-            else { GameManager.SelectedButtons5.Remove(1); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(1); Unpicker(5, 1); }
 
         }
 
+        // The panel opens after the toggle, only on a pick, once buttonstatus names the cell.
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column2limitnumbers < 2 && Button2Selected)
+        {
+            RangerPanelInitiater();
+        }
     }
     /// <summary>
     /// Column 3. It follows the same flow as Button2Click, with list index 2 and buttonstatus 3,
@@ -327,10 +355,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button3Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column3limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         if (this.name == "Over1" && GameManager.row1limitnumbers < 6 && GameManager.column3limitnumbers < 2)
         {
@@ -344,7 +368,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(2);
-                Ranger.SetActive(false);
+                Unpicker(1, 2);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column3limitnumbers < 2)
@@ -358,7 +382,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 12;
             }
             else
-            { GameManager.SelectedButtons2.Remove(2); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(2); Unpicker(2, 2); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column3limitnumbers < 2)
@@ -371,7 +395,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 21;
             }
             else
-            { GameManager.SelectedButtons3.Remove(2); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(2); Unpicker(3, 2); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column3limitnumbers < 2)
         {
@@ -384,7 +408,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 30;
             }
             else
-            { GameManager.SelectedButtons4.Remove(2); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(2); Unpicker(4, 2); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column3limitnumbers < 2)
         {
@@ -395,8 +419,12 @@ public class OverScript1 : MonoBehaviour
                 GameManager.SelectedButtons5.Add(2);
                 GameManager.buttonstatus = 39;
             }
-            else { GameManager.SelectedButtons5.Remove(2); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(2); Unpicker(5, 2); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column3limitnumbers < 2 && Button3Selected)
+        {
+            RangerPanelInitiater();
         }
     }
     /// <summary>
@@ -404,10 +432,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button4Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column4limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         if (this.name == "Over1" && GameManager.row1limitnumbers < 6 && GameManager.column4limitnumbers < 2)
         {
@@ -421,7 +445,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(3);
-                Ranger.SetActive(false);
+                Unpicker(1, 3);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column4limitnumbers < 2)
@@ -434,7 +458,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 13;
             }
             else
-            { GameManager.SelectedButtons2.Remove(3); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(3); Unpicker(2, 3); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column4limitnumbers < 2)
@@ -448,7 +472,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 22;
             }
             else
-            { GameManager.SelectedButtons3.Remove(3); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(3); Unpicker(3, 3); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column4limitnumbers < 2)
         {
@@ -460,7 +484,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 31;
             }
             else
-            { GameManager.SelectedButtons4.Remove(3); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(3); Unpicker(4, 3); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column4limitnumbers < 2)
         {
@@ -471,8 +495,12 @@ public class OverScript1 : MonoBehaviour
                 GameManager.SelectedButtons5.Add(3);
                 GameManager.buttonstatus = 40;
             }
-            else { GameManager.SelectedButtons5.Remove(3); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(3); Unpicker(5, 3); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column4limitnumbers < 2 && Button4Selected)
+        {
+            RangerPanelInitiater();
         }
     }
     /// <summary>
@@ -480,10 +508,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button5Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column5limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         if (this.name == "Over1" && GameManager.row1limitnumbers < 6 && GameManager.column5limitnumbers < 2)
         {
@@ -497,7 +521,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(4);
-                Ranger.SetActive(false);
+                Unpicker(1, 4);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column5limitnumbers < 2)
@@ -510,7 +534,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 14;
             }
             else
-            { GameManager.SelectedButtons2.Remove(4); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(4); Unpicker(2, 4); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column5limitnumbers < 2)
@@ -523,7 +547,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 23;
             }
             else
-            { GameManager.SelectedButtons3.Remove(4); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(4); Unpicker(3, 4); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column5limitnumbers < 2)
         {
@@ -535,7 +559,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 32;
             }
             else
-            { GameManager.SelectedButtons4.Remove(4); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(4); Unpicker(4, 4); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column5limitnumbers < 2)
         {
@@ -547,8 +571,12 @@ public class OverScript1 : MonoBehaviour
                 // Over 5, column 5: 4 * 9 + 5 = 41.
                 GameManager.buttonstatus = 41;
             }
-            else { GameManager.SelectedButtons5.Remove(4); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(4); Unpicker(5, 4); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column5limitnumbers < 2 && Button5Selected)
+        {
+            RangerPanelInitiater();
         }
     }
     /// <summary>
@@ -556,10 +584,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button6Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column6limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         if (this.name == "Over1" && GameManager.row1limitnumbers < 6 && GameManager.column6limitnumbers < 2)
         {
@@ -573,7 +597,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(5);
-                Ranger.SetActive(false);
+                Unpicker(1, 5);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column6limitnumbers < 2)
@@ -587,7 +611,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 15;
             }
             else
-            { GameManager.SelectedButtons2.Remove(5); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(5); Unpicker(2, 5); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column6limitnumbers < 2)
@@ -600,7 +624,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 24;
             }
             else
-            { GameManager.SelectedButtons3.Remove(5); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(5); Unpicker(3, 5); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column6limitnumbers < 2)
         {
@@ -612,7 +636,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 33;
             }
             else
-            { GameManager.SelectedButtons4.Remove(5); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(5); Unpicker(4, 5); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column6limitnumbers < 2)
         {
@@ -623,8 +647,12 @@ public class OverScript1 : MonoBehaviour
                 GameManager.SelectedButtons5.Add(5);
                 GameManager.buttonstatus = 42;
             }
-            else { GameManager.SelectedButtons5.Remove(5); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(5); Unpicker(5, 5); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column6limitnumbers < 2 && Button6Selected)
+        {
+            RangerPanelInitiater();
         }
     }
     /// <summary>
@@ -632,10 +660,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button7Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column7limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         if (this.name == "Over1" && GameManager.row1limitnumbers < 6 && GameManager.column7limitnumbers < 2)
         {
@@ -649,7 +673,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(6);
-                Ranger.SetActive(false);
+                Unpicker(1, 6);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column7limitnumbers < 2)
@@ -662,7 +686,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 16;
             }
             else
-            { GameManager.SelectedButtons2.Remove(6); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(6); Unpicker(2, 6); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column7limitnumbers < 2)
@@ -675,7 +699,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 25;
             }
             else
-            { GameManager.SelectedButtons3.Remove(6); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(6); Unpicker(3, 6); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column7limitnumbers < 2)
         {
@@ -688,7 +712,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 34;
             }
             else
-            { GameManager.SelectedButtons4.Remove(6); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(6); Unpicker(4, 6); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column7limitnumbers < 2)
         {
@@ -699,8 +723,12 @@ public class OverScript1 : MonoBehaviour
                 GameManager.SelectedButtons5.Add(6);
                 GameManager.buttonstatus = 43;
             }
-            else { GameManager.SelectedButtons5.Remove(6); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(6); Unpicker(5, 6); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column7limitnumbers < 2 && Button7Selected)
+        {
+            RangerPanelInitiater();
         }
     }
     /// <summary>
@@ -708,10 +736,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button8Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column8limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         IncrementDecrement.range = GameManager.defaultgeneralrange;
         if (this.name == "Over1" && GameManager.row1limitnumbers < 6 && GameManager.column8limitnumbers < 2)
         {
@@ -725,7 +749,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(7);
-                Ranger.SetActive(false);
+                Unpicker(1, 7);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column8limitnumbers < 2)
@@ -738,7 +762,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 17;
             }
             else
-            { GameManager.SelectedButtons2.Remove(7); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(7); Unpicker(2, 7); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column8limitnumbers < 2)
@@ -752,7 +776,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 26;
             }
             else
-            { GameManager.SelectedButtons3.Remove(7); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(7); Unpicker(3, 7); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column8limitnumbers < 2)
         {
@@ -764,7 +788,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 35;
             }
             else
-            { GameManager.SelectedButtons4.Remove(7); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(7); Unpicker(4, 7); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column8limitnumbers < 2)
         {
@@ -775,8 +799,12 @@ public class OverScript1 : MonoBehaviour
                 GameManager.SelectedButtons5.Add(7);
                 GameManager.buttonstatus = 44;
             }
-            else { GameManager.SelectedButtons5.Remove(7); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(7); Unpicker(5, 7); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column8limitnumbers < 2 && Button8Selected)
+        {
+            RangerPanelInitiater();
         }
     }
     /// <summary>
@@ -785,10 +813,6 @@ public class OverScript1 : MonoBehaviour
     /// </summary>
     public void Button9Click()
     {
-        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column9limitnumbers < 2)
-        {
-            RangerPanelInitiater();
-        }
         // This column gets the runs default rather than the general range, so its editor starts
         // from defaultrunsrange.
         IncrementDecrement.range = GameManager.defaultrunsrange;
@@ -804,7 +828,7 @@ public class OverScript1 : MonoBehaviour
             else
             {
                 GameManager.SelectedButtons1.Remove(8);
-                Ranger.SetActive(false);
+                Unpicker(1, 8);
             }
         }
         else if (this.name == "Over2" && GameManager.row2limitnumbers < 6 && GameManager.column9limitnumbers < 2)
@@ -817,7 +841,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 18;
             }
             else
-            { GameManager.SelectedButtons2.Remove(8); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons2.Remove(8); Unpicker(2, 8); }
 
         }
         else if (this.name == "Over3" && GameManager.row3limitnumbers < 6 && GameManager.column9limitnumbers < 2)
@@ -830,7 +854,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 27;
             }
             else
-            { GameManager.SelectedButtons3.Remove(8); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons3.Remove(8); Unpicker(3, 8); }
         }
         else if (this.name == "Over4" && GameManager.row4limitnumbers < 6 && GameManager.column9limitnumbers < 2)
         {
@@ -842,7 +866,7 @@ public class OverScript1 : MonoBehaviour
                 GameManager.buttonstatus = 36;
             }
             else
-            { GameManager.SelectedButtons4.Remove(8); Ranger.SetActive(false); }
+            { GameManager.SelectedButtons4.Remove(8); Unpicker(4, 8); }
         }
         else if (this.name == "Over5" && GameManager.row5limitnumbers < 6 && GameManager.column9limitnumbers < 2)
         {
@@ -854,8 +878,12 @@ public class OverScript1 : MonoBehaviour
                 // Over 5, column 9: 4 * 9 + 9 = 45, the highest status.
                 GameManager.buttonstatus = 45;
             }
-            else { GameManager.SelectedButtons5.Remove(8); Ranger.SetActive(false); }
+            else { GameManager.SelectedButtons5.Remove(8); Unpicker(5, 8); }
 
+        }
+        if (GameManager.tournamentmode && GameManager.tournamentselectionallowed && GameManager.column9limitnumbers < 2 && Button9Selected)
+        {
+            RangerPanelInitiater();
         }
     }
 }

@@ -24,12 +24,12 @@ public class TournamentRanger : MonoBehaviour
     public Text Displayergreat;
     public Text numberrange;
     /// <summary>
-    /// Counts OK presses on this instance, not distinct cells. A cell picked twice counts twice.
+    /// The number of picked cells on the five overs, counted at each OK.
     /// </summary>
     int noofselections=0;
     public Button submitter;
-    // Start is called before the first frame update
-    void Start()
+    // OnEnable is called each time the panel opens, so every cell starts from its own ranges
+    void OnEnable()
     {
         
         // Same five statuses as in DecrementClicker and IncrementClicker. Keep the three lists
@@ -204,8 +204,8 @@ public class TournamentRanger : MonoBehaviour
     {
         Debug.Log(value);
         Debug.Log(GameManager.Over1Values[0]);
-        noofselections++;
-        // On the press that reaches GameManager.noofcellstournament, selection is turned off and
+        noofselections = GameManager.SelectedButtons1.Count + GameManager.SelectedButtons2.Count + GameManager.SelectedButtons3.Count + GameManager.SelectedButtons4.Count + GameManager.SelectedButtons5.Count;
+        // On the pick that reaches GameManager.noofcellstournament, selection is turned off and
         // the submit button shown. The check runs before the cell is written, so that last value
         // is still stored below.
         if (noofselections == GameManager.noofcellstournament)
@@ -215,7 +215,7 @@ public class TournamentRanger : MonoBehaviour
         }
         // Cell n maps to over (n-1)/9+1 and ball index (n-1)%9. Example: 23 goes to
         // Over3Values[4], Button5Text of "Over3", and the row3 and column5 tallies. A status of 0
-        // or above 45 matches no branch and stores nothing, though the press was already counted.
+        // or above 45 matches no branch and stores nothing.
         if (GameManager.buttonstatus == 1)
         {
             GameManager.Over1Values[0] = value;
