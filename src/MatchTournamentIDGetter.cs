@@ -234,6 +234,8 @@ public class MatchTournamentIDGetter : MonoBehaviour
 		for (int i = 0; i < Matches.Count; i++) {
 			GameObject Resulticon = Instantiate(Icon);
 			Resulticon.transform.SetParent(IconPanel.transform, false);
+			MatchDetailSplitter(i);
+			Resulticon.GetComponentInChildren<Text>().text = MatchDetails[1];
 			IconsList.Add(Resulticon);
 		}
 		Debug.Log(IconsList.Count);
