@@ -90,13 +90,8 @@ public class TimerNumberCricket : MonoBehaviour {
         {
             overs++;
             balls = 0;
-            // The score and wickets shown change only here, so runs from an unfinished over never
-            // reach the display.
             totalscore = totalscore + runs;
             totalwickets = totalwickets + wickets;
-            ScoreText.text = " " + totalscore.ToString() + "/" + totalwickets.ToString();
-            // balls is already reset to 0, so this always shows a whole over, such as " 3.0".
-            OversText.text = " " + overs.ToString() + "." + balls.ToString();
             // Order matters: setter picks the over's panel and selections, verifier reads this
             // over's counts, and only then resetter zeroes them.
             setter();
@@ -104,6 +99,9 @@ public class TimerNumberCricket : MonoBehaviour {
             resetter();
 
         }
+        // Shown after every ball: the running score, and the ball within the over, such as " 3.2".
+        ScoreText.text = " " + (totalscore + runs).ToString() + "/" + (totalwickets + wickets).ToString();
+        OversText.text = " " + overs.ToString() + "." + balls.ToString();
 
         // Both stop checks run after the over-ending block, so the fifth over is fully scored and
         // coloured before the repeating call is cancelled.
