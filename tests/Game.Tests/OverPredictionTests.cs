@@ -64,6 +64,44 @@ public class OverPredictionTests
         Assert.Empty(Engine.Errors);
     }
 
+    // Each opening of the tournament editor starts from the picked cell's own ladder: a runs cell after a wickets cell.
+    [Fact]
+    public void TheTournamentEditorOpensOnThePickedCellsRanges()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 2", "press Icon(Clone) 1", "click Over1/OverScript1.Button2Click", "click TournamentRanger.DecrementClicker",
+            "click TournamentRanger.OkClicker", "click Over1/OverScript1.Button9Click");
+        var ranger = Engine.FindAny("TournamentRangerPanel").GetComponent<TournamentRanger>();
+        Assert.Equal(new[] { "<5", GameManager.defaultrunstourrange, ">15" },
+            new[] { ranger.Displayerless.text, ranger.Displayer.text, ranger.Displayergreat.text });
+        Harness.Run("click TournamentRanger.OkClicker");
+        Assert.Equal("0", Label(1, 9));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // An un-pick closes the editor and takes back the stored pick; submit waits for nine picked cells; home ends tournament mode.
+    [Fact]
+    public void AnUnpickTakesBackItsCellAndSubmitWaitsForTheFullCount()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1", "click Over2/OverScript1.Button3Click",
+            "click TournamentRanger.OkClicker", "click Over2/OverScript1.Button3Click");
+        Assert.False(Engine.FindAny("TournamentRangerPanel").activeSelf);
+        Assert.Equal("", Label(2, 3));
+        Assert.Null(GameManager.Over2Values[2]);
+        Assert.Equal(0, GameManager.row2limitnumbers + GameManager.column3limitnumbers);
+        foreach (string cell in new[] { "2/3", "1/1", "1/2", "1/4", "3/5", "3/6", "4/7", "4/8", "5/9" })
+        {
+            Assert.False(Engine.FindAny("submitter").activeSelf);
+            Harness.Run("click Over" + cell[0] + "/OverScript1.Button" + cell[2] + "Click", "click TournamentRanger.OkClicker");
+        }
+        Assert.True(Engine.FindAny("submitter").activeSelf);
+
+        Harness.Run("click MainMenu.home", "wait 2", "click Over1/OverScript1.Button2Click");
+        Assert.False(Engine.FindAny("TournamentRangerPanel").activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
     [Fact]
     public void TournamentListShowsTheLiveMatchesAndATapPicksOne()
     {
