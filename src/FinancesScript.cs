@@ -67,10 +67,13 @@ public class FinancesScript : MonoBehaviour {
 		PaytmPanel.gameObject.SetActive (false);
 		PolicyPanel.gameObject.SetActive (false);
 		HistoryPanel.gameObject.SetActive (false);
-		WalletBalance.text = GameManager.tambolacoins.ToString ();
 		SubmitButtonPaytm.interactable = false;
 		ResendOTPButton.interactable = false;
 		VerifyOTPButton.interactable = false;
+	}
+
+	void OnEnable () {
+		WalletBalance.text = GameManager.tambolacoins.ToString ();
 	}
 
 	// Update is called once per frame

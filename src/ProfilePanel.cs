@@ -6,16 +6,16 @@ using UnityEngine.SceneManagement;
 
 
 /// <summary>
-/// Fills the profile texts once, in Start, from GameManager. Nothing refreshes them while the panel
-/// stays open.
+/// Fills the profile texts from GameManager each time the panel opens, in OnEnable. Nothing refreshes
+/// them while the panel stays open.
 /// </summary>
 public class ProfilePanel : MonoBehaviour
 {
     public Text NameText, EmailText, GoldText, WinstreakText, RewardsClaimedText, CricketGamesPlayedText;
     public GameObject PoliciesPanel;
 
-    // Start is called before the first frame update
-    void Start()
+    // OnEnable is called each time the panel opens
+    void OnEnable()
     {
         NameText.text = GameManager.username;
         EmailText.text = GameManager.email;

@@ -37,6 +37,17 @@ public class MainMenuTests
     }
 
     [Fact]
+    public void ProfileAndCashOutWalletShowTheBalanceAfterAReload()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 0.5", "click MainMenu.profile", "click MainMenu.profileclose", "click MainMenu.Finances", "click MainMenu.FinancesClose");
+        Harness.Server.Users["demoplayer"].Gold = 12500;
+        Harness.Server.Users["demoplayer"].TambolaCoins = 500;
+        Harness.Run("click MainMenu.ReloadScores", "wait 0.5", "click MainMenu.profile", "click MainMenu.Finances");
+        Assert.Equal(new[] { "12500", "500" }, new[] { Show("ProfilePanel.GoldText"), Show("FinancesScript.WalletBalance") });
+    }
+
+    [Fact]
     public void StoreListsTheServersPackagesInItsPanelsAndTabs()
     {
         Harness.Start("NewScene");
