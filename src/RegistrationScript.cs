@@ -60,7 +60,7 @@ public class RegistrationScript : MonoBehaviour {
         WWW download = new WWW(login_url, form);
         yield return download;
         answer = download.text.ToString();
-        if (answer != "MisMatch")
+        if (string.IsNullOrEmpty(download.error) && answer != "MisMatch")
         {
             FirebaseAnalytics.LogEvent("B0_otpstart_event", "otpstarted", username);
             StartCoroutine(CustomEventsSendOTP());

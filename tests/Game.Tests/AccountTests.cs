@@ -46,6 +46,14 @@ public class AccountTests
     }
 
     [Fact]
+    public void SignUpWithTheServerStoppedStaysOnTheForm()
+    {
+        Harness.Start("StartingScene1");
+        Harness.Server.Stop();
+        Assert.EndsWith("\ninactive\n", Register("newplayer3"));
+    }
+
+    [Fact]
     public void WrongOtpShowsOtpWrongAndStays()
     {
         Harness.Start("StartingScene1");
