@@ -384,6 +384,7 @@ public class MainMenu : MonoBehaviour
     {
         if (GameManager.username != "guest")
         {
+            GameManager.gameidle = false;
             Storepanel.gameObject.SetActive(true);
             Storegold.gameObject.SetActive(true);
             Storeall.gameObject.SetActive(false);
@@ -398,6 +399,7 @@ public class MainMenu : MonoBehaviour
     {
         if (GameManager.username != "guest")
         {
+            GameManager.gameidle = false;
             Storepanel.gameObject.SetActive(true);
             Storecoins.gameObject.SetActive(true);
             Storeall.gameObject.SetActive(false);

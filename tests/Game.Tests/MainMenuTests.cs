@@ -80,6 +80,20 @@ public class MainMenuTests
     }
 
     [Fact]
+    public void HudStoreStaysOpenWhenTheCheckoutPageTakesTheFocus()
+    {
+        Harness.Start("NewScene");
+        foreach (string hud in new[] { "storehudgold", "storetambolacoin" })
+        {
+            Harness.Run("wait 0.5", "click MainMenu.Backstore", "click MainMenu." + hud, "click PurchasesOnline.BuyConsumable4", "click PurchasesOnline.buyPayU");
+            // The PayU page opening takes the focus from the game.
+            Engine.Focus(false);
+            Harness.Run("wait 0.5");
+            Assert.Equal("active", Show("MainMenu.Storepanel"));
+        }
+    }
+
+    [Fact]
     public void WireCashOutSendsTheRequestAndTakesTheAmountOffTheCoins()
     {
         Harness.Start("NewScene");
