@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Ten tutorial pages shown in turn. Each OpenScreenN hides page N-1 and shows page N, so it relies
-/// on page N-1 being the one visible; there is no way back.
+/// on page N-1 being the one visible; closing the tutorial shows page 1 again.
 /// </summary>
 public class TutorialScreens : MonoBehaviour
 {
@@ -81,11 +81,20 @@ public class TutorialScreens : MonoBehaviour
     }
 
     /// <summary>
-    /// Only AllPanel is hidden. The page objects keep their active states, so the last page reached
-    /// stays active.
+    /// AllPanel is hidden and the pages are set back to page 1, so the tutorial reopens on page 1.
     /// </summary>
     public void PanelCloser()
     {
         AllPanel.gameObject.SetActive(false);
+        Screen1.gameObject.SetActive(true);
+        Screen2.gameObject.SetActive(false);
+        Screen3.gameObject.SetActive(false);
+        Screen4.gameObject.SetActive(false);
+        Screen5.gameObject.SetActive(false);
+        Screen6.gameObject.SetActive(false);
+        Screen7.gameObject.SetActive(false);
+        Screen8.gameObject.SetActive(false);
+        Screen9.gameObject.SetActive(false);
+        Screen10.gameObject.SetActive(false);
     }
 }

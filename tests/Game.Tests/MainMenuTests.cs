@@ -107,6 +107,14 @@ public class MainMenuTests
     }
 
     [Fact]
+    public void TutorialReopensOnPageOne()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("on AllPanel", "click TutorialScreens.OpenScreen2", "click TutorialScreens.OpenScreen3", "click TutorialScreens.PanelCloser", "on AllPanel");
+        Assert.Equal(new[] { "active", "inactive" }, new[] { Show("TutorialScreens.Screen1"), Show("TutorialScreens.Screen3") });
+    }
+
+    [Fact]
     public void MusicOffIsKeptAndMutesTheMusicAfterAReload()
     {
         Harness.Start("NewScene");
