@@ -37,6 +37,17 @@ public class MainMenuTests
     }
 
     [Fact]
+    public void ProfileAndCashOutWalletShowTheBalanceAfterAReload()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("wait 0.5", "click MainMenu.profile", "click MainMenu.profileclose", "click MainMenu.Finances", "click MainMenu.FinancesClose");
+        Harness.Server.Users["demoplayer"].Gold = 12500;
+        Harness.Server.Users["demoplayer"].TambolaCoins = 500;
+        Harness.Run("click MainMenu.ReloadScores", "wait 0.5", "click MainMenu.profile", "click MainMenu.Finances");
+        Assert.Equal(new[] { "12500", "500" }, new[] { Show("ProfilePanel.GoldText"), Show("FinancesScript.WalletBalance") });
+    }
+
+    [Fact]
     public void StoreListsTheServersPackagesInItsPanelsAndTabs()
     {
         Harness.Start("NewScene");
@@ -69,6 +80,20 @@ public class MainMenuTests
     }
 
     [Fact]
+    public void HudStoreStaysOpenWhenTheCheckoutPageTakesTheFocus()
+    {
+        Harness.Start("NewScene");
+        foreach (string hud in new[] { "storehudgold", "storetambolacoin" })
+        {
+            Harness.Run("wait 0.5", "click MainMenu.Backstore", "click MainMenu." + hud, "click PurchasesOnline.BuyConsumable4", "click PurchasesOnline.buyPayU");
+            // The PayU page opening takes the focus from the game.
+            Engine.Focus(false);
+            Harness.Run("wait 0.5");
+            Assert.Equal("active", Show("MainMenu.Storepanel"));
+        }
+    }
+
+    [Fact]
     public void WireCashOutSendsTheRequestAndTakesTheAmountOffTheCoins()
     {
         Harness.Start("NewScene");
@@ -79,6 +104,14 @@ public class MainMenuTests
         Assert.Equal(39, Harness.Server.Users["demoplayer"].TambolaCoins);
         Assert.Equal("39", Show("FinancesScript.WalletBalance"));
         Assert.Equal("active", Show("FinancesScript.popuppanel"));
+    }
+
+    [Fact]
+    public void TutorialReopensOnPageOne()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("on AllPanel", "click TutorialScreens.OpenScreen2", "click TutorialScreens.OpenScreen3", "click TutorialScreens.PanelCloser", "on AllPanel");
+        Assert.Equal(new[] { "active", "inactive" }, new[] { Show("TutorialScreens.Screen1"), Show("TutorialScreens.Screen3") });
     }
 
     [Fact]
