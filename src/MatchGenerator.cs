@@ -333,6 +333,7 @@ public class MatchGenerator : MonoBehaviour
         if (GameManager.BallDetails[11] == "stop")
         {
             StartCoroutine(RefundAmount());
+            StartCoroutine(DeleteTicket());
         }
         else if (GameManager.BallDetails[11] == "completed")
         {
@@ -351,36 +352,37 @@ public class MatchGenerator : MonoBehaviour
         CancelInvoke();
         username = GameManager.username;
         purchasetype = GameManager.goldorcoins;
+        int completedtickets = (GameManager.ticket1completed ? 1 : 0) + (GameManager.ticket2completed ? 1 : 0) + (GameManager.ticket3completed ? 1 : 0);
         if (purchasetype == "gold")
         {
             if (GameManager.noofcellsliveai == 12)
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs12aigold).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs12aigold).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs12aigold).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs12aigold).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs12aigold.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs12aigold).ToString();
                 }
             }
             else
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs15aigold).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs15aigold).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs15aigold).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs15aigold).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs15aigold.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs15aigold).ToString();
                 }
             }
         }
@@ -390,30 +392,30 @@ public class MatchGenerator : MonoBehaviour
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs12ai).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs12ai).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs12ai).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs12ai).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs12ai.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs12ai).ToString();
                 }
             }
             else
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs15ai).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs15ai).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs15ai).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs15ai).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs15ai.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs15ai).ToString();
                 }
             }
         }
@@ -446,36 +448,37 @@ public class MatchGenerator : MonoBehaviour
         CancelInvoke();
         username = GameManager.username;
         purchasetype = GameManager.goldorcoins;
+        int completedtickets = (GameManager.ticket1completed ? 1 : 0) + (GameManager.ticket2completed ? 1 : 0) + (GameManager.ticket3completed ? 1 : 0);
         if (purchasetype == "gold")
         {
             if (GameManager.noofcellsliveai == 12)
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs12aigold).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs12aigold).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs12aigold).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs12aigold).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs12aigold.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs12aigold).ToString();
                 }
             }
             else
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs15aigold).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs15aigold).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs15aigold).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs15aigold).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs15aigold.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs15aigold).ToString();
                 }
             }
         }
@@ -485,30 +488,30 @@ public class MatchGenerator : MonoBehaviour
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs12ai).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs12ai).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs12ai).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs12ai).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs12ai.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs12ai).ToString();
                 }
             }
             else
             {
                 if (GameManager.ticket3purchased)
                 {
-                    tambolacoinscost = (3 * GameManager.costrs15ai).ToString();
+                    tambolacoinscost = ((3 - completedtickets) * GameManager.costrs15ai).ToString();
                 }
                 else if (GameManager.ticket2purchased)
                 {
-                    tambolacoinscost = (2 * GameManager.costrs15ai).ToString();
+                    tambolacoinscost = ((2 - completedtickets) * GameManager.costrs15ai).ToString();
                 }
                 else
                 {
-                    tambolacoinscost = GameManager.costrs15ai.ToString();
+                    tambolacoinscost = ((1 - completedtickets) * GameManager.costrs15ai).ToString();
                 }
             }
         }

@@ -178,6 +178,20 @@ public class CricketTicketTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void AStopAfterASettledTicketRefundsAndDeletesOnlyTheOpenOne()
+    {
+        Pick("twelveticketpressergold");
+        WaitForBall("ai1", 8);
+        Harness.Run("click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 27); // ticket 1 settles; ticket 2 (overs 3-5) is open
+        int prize = int.Parse(Shown("DataGetter.ResultText"));
+        Harness.Server.Feeds["ai1"][28] = "5@1@a@0@0@0@28@none@normal@40@2@stop";
+        WaitForBall("ai1", 28);
+        Assert.Equal((9500 + prize, true), (Player.Gold, Harness.Server.Tickets[2].Deleted));
+        Assert.Empty(Engine.Errors);
+    }
+
     // Ticket 1 on the cells given (only labelled cells count), graded as at the end of its overs on the tallies given.
     static DataGetter Grade(string buy, int[] layout, params int[] tally)
     {
