@@ -698,7 +698,6 @@ public class MainMenu : MonoBehaviour
 
     public void HomeButtonPress()
     {
-        AllResetter.resetter();
         Homebutton.gameObject.SetActive(false);
         Homeclosebutton.gameObject.SetActive(true);
         CloseBackimage.gameObject.SetActive(true);
@@ -1105,6 +1104,7 @@ public class MainMenu : MonoBehaviour
     public void GoBacktoModes()
     {
         GameManager.backtomodes = true;
+        resetteralldata();
         SceneManager.LoadScene("NewScene");
     }
 

@@ -192,6 +192,21 @@ public class CricketTicketTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void OpeningTheMenuKeepsTheMatchAndBackToModesStartsTheNextTicketAfresh()
+    {
+        Pick("twelveticketpressergold");
+        WaitForBall("ai1", 8);
+        Harness.Run("click MainMenu.HomeButtonPress", "click MainMenu.HomeCloseButtonPress", "click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 27); // ticket 1 settled
+        Assert.Equal("ai", Harness.Server.Tickets[2].GameMode);
+        Harness.Run("click MainMenu.GoBacktoModes", "wait 1", "click MainMenu.CricketTambola3", "wait 2", "click MatchIDGetter.IconClicker2",
+            "click OverRangeSelecter.twelveticketpressergold");
+        WaitForBall("ai2", 2);
+        Assert.Equal(("ai2", "ai"), (Harness.Server.Tickets[3].MatchId, Harness.Server.Tickets[3].GameMode));
+        Assert.Empty(Engine.Errors);
+    }
+
     // Ticket 1 on the cells given (only labelled cells count), graded as at the end of its overs on the tallies given.
     static DataGetter Grade(string buy, int[] layout, params int[] tally)
     {
