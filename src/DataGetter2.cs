@@ -139,9 +139,15 @@ public class DataGetter2 : MonoBehaviour
                 GameObject.Find("GameScriptsMatch").GetComponent<DataGetter2>().displaytext.text = GameManager.noofstartingover2.ToString() + "," + (GameManager.noofstartingover2 + 1).ToString() + "," + (GameManager.noofstartingover2 + 2).ToString();
                 GameObject.Find("GameScriptsMatch").GetComponent<DataGetter2>().tempball = GameManager.BallDetails[6];
 
-                GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over1Text.text = GameManager.noofstartingover2.ToString();
-                GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over2Text.text = (GameManager.noofstartingover2 + 1).ToString();
-                GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over3Text.text = (GameManager.noofstartingover2 + 2).ToString();
+                if (GameManager.ticketstatus == "ticket2")
+                {
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over1Text.text = GameManager.noofstartingover2.ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over2Text.text = (GameManager.noofstartingover2 + 1).ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over3Text.text = (GameManager.noofstartingover2 + 2).ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over1MenuText.text = GameManager.noofstartingover2.ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over2MenuText.text = (GameManager.noofstartingover2 + 1).ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over3MenuText.text = (GameManager.noofstartingover2 + 2).ToString();
+                }
                 GameObject.Find("GameScriptsMatch").GetComponent<DataGetter2>().onlyonce = false;
 
             }
@@ -399,6 +405,7 @@ public class DataGetter2 : MonoBehaviour
         if (GameManager.GameActive2 == true)
         {
             GameManager.GameActive2 = false;
+            GameManager.verified2 = 0;
             verifier();
             claimers1();
             claimers2();

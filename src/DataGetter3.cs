@@ -150,9 +150,15 @@ public class DataGetter3 : MonoBehaviour
                 Debug.Log(GameManager.noofstartingover3 + "Starting Over");
                 GameObject.Find("GameScriptsMatch").GetComponent<DataGetter3>().displaytext.text = GameManager.noofstartingover3.ToString() + "," + (GameManager.noofstartingover3 + 1).ToString() + "," + (GameManager.noofstartingover3 + 2).ToString();
                 GameObject.Find("GameScriptsMatch").GetComponent<DataGetter3>().tempball = GameManager.BallDetails[6];
-                GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over1Text.text = GameManager.noofstartingover3.ToString();
-                GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over2Text.text = (GameManager.noofstartingover3 + 1).ToString();
-                GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over3Text.text = (GameManager.noofstartingover3 + 2).ToString();
+                if (GameManager.ticketstatus == "ticket3")
+                {
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over1Text.text = GameManager.noofstartingover3.ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over2Text.text = (GameManager.noofstartingover3 + 1).ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over3Text.text = (GameManager.noofstartingover3 + 2).ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over1MenuText.text = GameManager.noofstartingover3.ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over2MenuText.text = (GameManager.noofstartingover3 + 1).ToString();
+                    GameObject.Find("GameScriptsMatch").GetComponent<DataGetter>().Over3MenuText.text = (GameManager.noofstartingover3 + 2).ToString();
+                }
                 GameObject.Find("GameScriptsMatch").GetComponent<DataGetter3>().onlyonce = false;
             }
 			FirebaseAnalytics.LogEvent("B0_overblock_event", "ticket3overs", GameManager.noofstartingover3);
@@ -428,6 +434,7 @@ public class DataGetter3 : MonoBehaviour
         if (GameManager.GameActive3 == true)
         {
             GameManager.GameActive3 = false;
+            GameManager.verified3 = 0;
             verifier();            
             claimers1();
             claimers2();

@@ -207,6 +207,17 @@ public class CricketTicketTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void TicketTwosOversShowInTheMatchMenu()
+    {
+        Pick("twelveticketpresser");
+        WaitForBall("ai1", 8);
+        Harness.Run("click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 9);
+        Assert.Equal("3 4 5", string.Join(" ", new[] { 1, 2, 3 }.Select(i => Shown("DataGetter.Over" + i + "MenuText"))));
+        Assert.Empty(Engine.Errors);
+    }
+
     // Ticket 1 on the cells given (only labelled cells count), graded as at the end of its overs on the tallies given.
     static DataGetter Grade(string buy, int[] layout, params int[] tally)
     {
