@@ -191,6 +191,15 @@ public class OverRangeSelecter : MonoBehaviour
             
 			FirebaseAnalytics.LogEvent("B0_freezescreen", "freezescreen", "freezescreen");
         }
+        else
+        {
+            Gold12Button.interactable = true;
+            Coins12Button.interactable = true;
+            Gold15Button.interactable = true;
+            Coins15Button.interactable = true;
+            nocashpanel.gameObject.SetActive(true);
+            ErrorText.text = "You dont have enough coins to buy. Please buy it from store";
+        }
     }
 
     public void twelveticketpressergold()
@@ -337,6 +346,15 @@ public class OverRangeSelecter : MonoBehaviour
 			AppsFlyer.trackRichEvent("af_freezescreen", eventValues);
 
 			FirebaseAnalytics.LogEvent("B0_freezescreen", "freezescreen", "freezescreen");
+        }
+        else
+        {
+            Gold12Button.interactable = true;
+            Coins12Button.interactable = true;
+            Gold15Button.interactable = true;
+            Coins15Button.interactable = true;
+            nocashpanel.gameObject.SetActive(true);
+            ErrorText.text = "You dont have enough gold to buy. Please buy it from store";
         }
     }
 

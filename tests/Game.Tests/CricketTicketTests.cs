@@ -218,6 +218,18 @@ public class CricketTicketTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void APurchaseTheServerRefusesLeavesTheBuyButtonsUsableAndShowsTheNoCashPanel()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("click MainMenu.CricketTambola3", "wait 2", "click MatchIDGetter.IconClicker1");
+        Player.Gold = 100; // spent elsewhere since the menu read 10000
+        Harness.Run("click OverRangeSelecter.twelveticketpressergold", "wait 0.5");
+        Assert.Equal("active", Shown("OverRangeSelecter.nocashpanel"));
+        Assert.StartsWith("interactable True", Shown("OverRangeSelecter.Coins12Button"));
+        Assert.Empty(Engine.Errors);
+    }
+
     // Ticket 1 on the cells given (only labelled cells count), graded as at the end of its overs on the tallies given.
     static DataGetter Grade(string buy, int[] layout, params int[] tally)
     {
