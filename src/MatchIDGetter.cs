@@ -113,8 +113,9 @@ public class MatchIDGetter : MonoBehaviour
     {
         Selectnooverspanel2.gameObject.SetActive(false);
         // The first poll runs after 1 second, then every 3 seconds. ballgetter is looked up by
-        // name, so renaming it stops polling without a compile error. Calling starter again adds a
-        // second schedule.
+        // name, so renaming it stops polling without a compile error. Calling starter again replaces
+        // the schedule.
+        CancelInvoke("ballgetter");
         InvokeRepeating("ballgetter", 1f, 3f);
 
         StartCoroutine(LoaderFalser());
@@ -196,9 +197,17 @@ public class MatchIDGetter : MonoBehaviour
         {
             NoDataText.text = "No matches in next couple of hours. Check back after a while";
 
-            // Only Icon1 gets a full reset here. The other nine keep their text and flags but
-            // become non-interactable, with children 2 and 3 hidden.
+            // All ten slots get a full reset here and become non-interactable.
             IconDestroyer(Icon1);
+            IconDestroyer(Icon2);
+            IconDestroyer(Icon3);
+            IconDestroyer(Icon4);
+            IconDestroyer(Icon5);
+            IconDestroyer(Icon6);
+            IconDestroyer(Icon7);
+            IconDestroyer(Icon8);
+            IconDestroyer(Icon9);
+            IconDestroyer(Icon10);
             Icon1.GetComponent<Button>().interactable = false;
             Icon1.transform.GetChild(2).gameObject.SetActive(false);
             Icon1.transform.GetChild(3).gameObject.SetActive(false);

@@ -90,6 +90,7 @@ public class MatchLiveIDGetter : MonoBehaviour
     public void starter()
     {
         Selectnooverspanel2.gameObject.SetActive(false);
+        CancelInvoke("ballgetter");
         InvokeRepeating("ballgetter", 1f, 3f);
         StartCoroutine(LoaderFalser());
     }

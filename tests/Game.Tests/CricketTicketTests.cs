@@ -230,6 +230,15 @@ public class CricketTicketTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void TheMatchListPollsOnceEveryThreeSecondsAfterBackAndReentry()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("click MainMenu.CricketTambola3", "wait 2", "click MainMenu.CricketTambola2", "click MainMenu.CricketTambola3", "wait 2");
+        Assert.Equal(2, Regex.Matches(Harness.Run("wait 6"), "get_ai_matches").Count);
+        Assert.Empty(Engine.Errors);
+    }
+
     // Ticket 1 on the cells given (only labelled cells count), graded as at the end of its overs on the tallies given.
     static DataGetter Grade(string buy, int[] layout, params int[] tally)
     {
