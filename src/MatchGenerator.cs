@@ -222,7 +222,7 @@ public class MatchGenerator : MonoBehaviour
             Overno.text = GameManager.BallDetails[0] + ".0";
             OversText.text = GameManager.BallDetails[0] + ".0"+ " Ov ";
         }
-        BallnoText.text = (int.Parse(GameManager.BallDetails[0]) - 1) + "." + GameManager.BallDetails[1];
+        BallnoText.text = Math.Max(int.Parse(GameManager.BallDetails[0]) - 1, 0) + "." + GameManager.BallDetails[1];
         LoadingScore.text = ScoreText.text;
         LoadingOvers.text = Overno.text;
     }
@@ -604,6 +604,7 @@ public class MatchGenerator : MonoBehaviour
             if (ballcounter > 6)
             {
                 Destroy(ballobjects[0]);
+                ballobjects.RemoveAt(0);
             }
         }
     }
@@ -1278,5 +1279,6 @@ public class MatchGenerator : MonoBehaviour
         Panel2Info.gameObject.SetActive(false);
         Panel3Info.gameObject.SetActive(false);
         Panel4Info.gameObject.SetActive(false);
+        Panel5Info.gameObject.SetActive(false);
     }
 }
