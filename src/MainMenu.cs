@@ -700,7 +700,6 @@ public class MainMenu : MonoBehaviour
 
     public void HomeButtonPress()
     {
-        AllResetter.resetter();
         Homebutton.gameObject.SetActive(false);
         Homeclosebutton.gameObject.SetActive(true);
         CloseBackimage.gameObject.SetActive(true);
@@ -1107,6 +1106,7 @@ public class MainMenu : MonoBehaviour
     public void GoBacktoModes()
     {
         GameManager.backtomodes = true;
+        resetteralldata();
         SceneManager.LoadScene("NewScene");
     }
 

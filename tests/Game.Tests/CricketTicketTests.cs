@@ -178,6 +178,67 @@ public class CricketTicketTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void AStopAfterASettledTicketRefundsAndDeletesOnlyTheOpenOne()
+    {
+        Pick("twelveticketpressergold");
+        WaitForBall("ai1", 8);
+        Harness.Run("click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 27); // ticket 1 settles; ticket 2 (overs 3-5) is open
+        int prize = int.Parse(Shown("DataGetter.ResultText"));
+        Harness.Server.Feeds["ai1"][28] = "5@1@a@0@0@0@28@none@normal@40@2@stop";
+        WaitForBall("ai1", 28);
+        Assert.Equal((9500 + prize, true), (Player.Gold, Harness.Server.Tickets[2].Deleted));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void OpeningTheMenuKeepsTheMatchAndBackToModesStartsTheNextTicketAfresh()
+    {
+        Pick("twelveticketpressergold");
+        WaitForBall("ai1", 8);
+        Harness.Run("click MainMenu.HomeButtonPress", "click MainMenu.HomeCloseButtonPress", "click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 27); // ticket 1 settled
+        Assert.Equal("ai", Harness.Server.Tickets[2].GameMode);
+        Harness.Run("click MainMenu.GoBacktoModes", "wait 1", "click MainMenu.CricketTambola3", "wait 2", "click MatchIDGetter.IconClicker2",
+            "click OverRangeSelecter.twelveticketpressergold");
+        WaitForBall("ai2", 2);
+        Assert.Equal(("ai2", "ai"), (Harness.Server.Tickets[3].MatchId, Harness.Server.Tickets[3].GameMode));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TicketTwosOversShowInTheMatchMenu()
+    {
+        Pick("twelveticketpresser");
+        WaitForBall("ai1", 8);
+        Harness.Run("click TicketScriptAI.AddTicket1", "click TicketScriptAI.BuyRepeat");
+        WaitForBall("ai1", 9);
+        Assert.Equal("3 4 5", string.Join(" ", new[] { 1, 2, 3 }.Select(i => Shown("DataGetter.Over" + i + "MenuText"))));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void APurchaseTheServerRefusesLeavesTheBuyButtonsUsableAndShowsTheNoCashPanel()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("click MainMenu.CricketTambola3", "wait 2", "click MatchIDGetter.IconClicker1");
+        Player.Gold = 100; // spent elsewhere since the menu read 10000
+        Harness.Run("click OverRangeSelecter.twelveticketpressergold", "wait 0.5");
+        Assert.Equal("active", Shown("OverRangeSelecter.nocashpanel"));
+        Assert.StartsWith("interactable True", Shown("OverRangeSelecter.Coins12Button"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheMatchListPollsOnceEveryThreeSecondsAfterBackAndReentry()
+    {
+        Harness.Start("NewScene");
+        Harness.Run("click MainMenu.CricketTambola3", "wait 2", "click MainMenu.CricketTambola2", "click MainMenu.CricketTambola3", "wait 2");
+        Assert.Equal(2, Regex.Matches(Harness.Run("wait 6"), "get_ai_matches").Count);
+        Assert.Empty(Engine.Errors);
+    }
+
     // Ticket 1 on the cells given (only labelled cells count), graded as at the end of its overs on the tallies given.
     static DataGetter Grade(string buy, int[] layout, params int[] tally)
     {
