@@ -68,7 +68,7 @@ public class LiveMatchGenerator : MonoBehaviour
     List<string> BallDetails = new List<string>();
     private bool ticketstarted;
     private string noofover;
-    public string url;
+    private string url;
     int counter;
     int overnumber;
     int ballnumber;
@@ -111,18 +111,11 @@ public class LiveMatchGenerator : MonoBehaviour
         GameManager.case3status = false;
         GameManager.case4status = false;
         GameManager.case5status = false;
-        // Outcomes are not tallied until InitialLoader turns this on, though polling and the score
-        // display start right away.
+        // Outcomes are not tallied until InitialLoader turns this on.
         GameManager.GameActive = false;
         ticketstarted = false;
         
-
-        // Must be set before the first poll fires one second later.
-        url = GameManager.AIURL;
         GameManager.GameActive = false;
-        // The first poll runs after one second, then every five. CancelInvoke("ballgetter") stops
-        // every repeat registered under that name.
-        InvokeRepeating("ballgetter", 1, 5);
     }
     void Update()
     {
@@ -136,6 +129,7 @@ public class LiveMatchGenerator : MonoBehaviour
     /// </summary>
     public void initiater()
     {
+        url = GameManager.AIURL;
         StartCoroutine(InitialLoader());
     }
 
@@ -146,7 +140,6 @@ public class LiveMatchGenerator : MonoBehaviour
     /// </summary>
     private IEnumerator InitialLoader()
     {
-        GameManager.GameActive = true;
         WWW www = new WWW(url);
         yield return www;
         
@@ -161,10 +154,13 @@ public class LiveMatchGenerator : MonoBehaviour
         // Storing this id makes the ball already bowled at load time count as not new, so it is
         // never tallied.
         tempball = BallDetails[7];
+        GameManager.GameActive = true;
         // BallDetails is appended to, not replaced, so it must be empty before the next response
         // is split. Otherwise indices 0 to 10 would still read this response.
         BallDetails.Clear();
 
+        // The first poll runs after one second, then every five. CancelInvoke("ballgetter") stops
+        // every repeat registered under that name.
         InvokeRepeating("ballgetter", 1, 5);
     }
 
@@ -196,7 +192,7 @@ public class LiveMatchGenerator : MonoBehaviour
             // Example: fields 9 and 10 of "120" and "3" show "Score: 120/3".
             ScoreText.text = "Score: " + BallDetails[9] + "/" + BallDetails[10];
             // Feed over numbers are one ahead of the display: over 5, ball 2 shows "Over 4.2".
-            OversText.text = "Over " + (int.Parse(BallDetails[0]) - 1).ToString() + "." + BallDetails[1];
+            OversText.text = "Over " + (BallDetails[0] != "0" ? int.Parse(BallDetails[0]) - 1 : 0).ToString() + "." + BallDetails[1];
         // A changed over number empties the ball panel so it shows only the current over. tempover
         // starts at 0, so the first poll clears unless the feed reports over 0.
         if (int.Parse(BallDetails[0]) == tempover)
@@ -231,13 +227,10 @@ public class LiveMatchGenerator : MonoBehaviour
             {
                 BallText.text = BallDetails[5];
             }
-            BallnoText.text = (int.Parse(BallDetails[0]) - 1) + "." + BallDetails[1];
-            // This tallies only if field 7 differs from the last id seen, so polls that return the
-            // same delivery change nothing.
-            Newballchecker();
+            BallnoText.text = (BallDetails[0] != "0" ? int.Parse(BallDetails[0]) - 1 : 0) + "." + BallDetails[1];
             totalscore += int.Parse(BallDetails[4]);
-            // Only the over bookkeeping below is gated on the starting over; the tally in the
-            // Newballchecker call above is not.
+            // Only balls from the starting over on are tallied. Newballchecker tallies only if field
+            // 7 differs from the last id seen, so polls that return the same delivery change nothing.
             if (int.Parse(BallDetails[0]) >= GameManager.noofstartingover)
             {
                 Newoverchecker();
