@@ -11,8 +11,8 @@ using UnityEngine.UI;
 /// Drives one live-prediction session. It polls the match feed every five seconds, tallies each new
 /// delivery while the game is active, and at the end grades the three picked overs against those
 /// tallies. The feed fields used, split on '@', are: 0 over number, shown minus one; 1 ball in
-/// over; 3 extra type; 4 a run count; 5 ball label; 7 delivery id; 8 wicket or "none"; 9 and 10
-/// score and wickets.
+/// over; 3 extra type; 4 a run count; 5 ball label; 6 match status; 7 delivery id; 8 wicket or
+/// "none"; 9 and 10 score and wickets.
 /// </summary>
 public class LiveMatchGenerator : MonoBehaviour
 {
@@ -235,13 +235,14 @@ public class LiveMatchGenerator : MonoBehaviour
             {
                 Newoverchecker();
             Newballchecker();
-            BallClearer();
 
         }
             else
             {
                 Debug.Log("Ticketnotyetstarted");
             }
+        // Runs on every poll, so a match that ends before the starting over also ends the session.
+        OverChecker();
         // Clears on every path so the next poll's fields start at index 0.
         BallClearer();
 
@@ -264,16 +265,25 @@ public class LiveMatchGenerator : MonoBehaviour
     }
 
     /// <summary>
-    /// Ends the session on the last legal ball of the third picked over. Example: with starting
+    /// Ends the session on the last legal ball of the third picked over (the fifth in a
+    /// tournament), or when field 6 says the match is "completed" or "stop". Example: with starting
     /// over 8 it ends on over 10, ball 6, when field 3 is neither "wd" nor "nb". Clearing
     /// GameActive first makes the body run once.
     /// </summary>
     void OverChecker()
     {
-        if (int.Parse(BallDetails[0]) == (GameManager.noofstartingover+2) && int.Parse(BallDetails[1]) == 6 && BallDetails[3] != "wd" && BallDetails[3] != "nb" && GameManager.GameActive == true)
+        if ((int.Parse(BallDetails[0]) == (GameManager.noofstartingover + (GameManager.tournamentmode ? 4 : 2)) && int.Parse(BallDetails[1]) == 6 && BallDetails[3] != "wd" && BallDetails[3] != "nb" || BallDetails[6] == "completed" || BallDetails[6] == "stop") && GameManager.GameActive == true)
         {
             GameManager.GameActive = false;
-            setter();
+            // A tournament grades its own five rows, the over still in progress here.
+            if (GameManager.tournamentmode)
+            {
+                GetComponent<TournamentMatchGenerator>().OverChecker();
+            }
+            else
+            {
+                setter();
+            }
             // Polling stops here, so the counters verifier just used are the final ones.
             CancelInvoke("ballgetter");
             matchrewardchecker();
@@ -306,7 +316,10 @@ public class LiveMatchGenerator : MonoBehaviour
             if (BallDetails[1] != "0")
             {
                 Outcomechecker();
-                OverChecker();
+                if (GameManager.tournamentmode)
+                {
+                    GetComponent<TournamentMatchGenerator>().Outcomechecker(BallDetails);
+                }
             }
 
 
