@@ -80,24 +80,49 @@ public class OverPredictionTests
     public void SubmittedPicksAreGradedAtTheEndOfTheirOvers()
     {
         Harness.Start("NewScene");
-        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1", "on GameScripts",
-            "click Over1/OverScript1.Button6Click", "click TournamentRanger.OkClicker",
-            "click Over1/OverScript1.Button5Click", "click TournamentRanger.DecrementClicker", "click TournamentRanger.numberbutton",
-            "click TournamentRanger.OkClicker");
-        foreach (string cell in new[] { "4/1", "4/2", "4/3", "4/4", "5/1", "5/2", "5/3" })
+        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1", "on GameScripts");
+        foreach (string cell in new[] { "1/6", "4/1", "4/2", "4/3", "4/4", "5/1", "5/2", "5/3" })
         {
             Assert.False(Engine.FindAny("submitter").activeSelf);
             Harness.Run("click Over" + cell[0] + "/OverScript1.Button" + cell[2] + "Click", "click TournamentRanger.OkClicker");
         }
+        // Every pick above keeps the "0" it opens with; the last one steps down to "1".
+        Harness.Run("click Over1/OverScript1.Button5Click", "click TournamentRanger.DecrementClicker", "click TournamentRanger.numberbutton",
+            "click TournamentRanger.OkClicker");
         Assert.True(Engine.FindAny("submitter").activeSelf);
 
-        Harness.Run("click ButtonTicketCreated.tickettourcreated", "wait 90");
+        // Submitted before the first ball: the ticket's overs are the feed's overs 1-5, one ball a poll every 5 s.
+        // Over 1 holds one four (column 5) and no six (column 6): "1" and "0" are right, as soon as over 1 ends.
+        Harness.Run("click ButtonTicketCreated.tickettourcreated", "wait 120");
         Assert.False(Engine.FindAny("submitter").activeSelf);
-        Assert.Contains("active", Harness.Run("show LiveMatchGenerator.Rewardspanel2"));
-        // The feed's overs 2-4 (and the ball before) hold one six and one wide: "1" six is right, "0" wides wrong.
         Assert.Equal(Color.green, Box(1, 5));
-        Assert.Equal(Color.red, Box(1, 6));
+        Assert.Equal(Color.green, Box(1, 6));
         Assert.Equal(Color.yellow, Box(4, 1));
+        // Over 4 has no wicket, over 5 one; the fifth over ends the session.
+        Harness.Run("wait 40");
+        Assert.Equal(Color.green, Box(4, 1));
+        Assert.Equal(Color.red, Box(5, 1));
+        Assert.True(Engine.FindAny("Rewardspanel2").activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void ASessionSubmittedNearTheMatchEndCountsFromItsOverAndFinishes()
+    {
+        Harness.Start("NewScene");
+        Harness.Server.FeedPos["score:live1"] = 28; // the next ball is 4.3: the ticket starts at over 6, the match's last
+        // The follower is shown before the match is picked; it follows the match picked when the ticket is submitted.
+        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "on GameScripts", "press Icon(Clone) 1");
+        foreach (string cell in new[] { "1/1", "1/2", "1/3", "1/4", "1/5", "1/6", "2/7", "2/8", "2/9" })
+            Harness.Run("click Over" + cell[0] + "/OverScript1.Button" + cell[2] + "Click", "click TournamentRanger.OkClicker");
+
+        Harness.Run("click ButtonTicketCreated.tickettourcreated", "wait 60");
+        Assert.True(Engine.FindAny("Rewardspanel2").activeSelf);
+        // Over 6 has no wicket and no six (the wicket and six of over 5 are not counted), and one dot ball: "0" is wrong.
+        Assert.Equal(Color.green, Box(1, 1));
+        Assert.Equal(Color.green, Box(1, 6));
+        Assert.Equal(Color.red, Box(1, 2));
+        Assert.Equal(Color.yellow, Box(2, 7));
         Assert.Empty(Engine.Errors);
     }
 
