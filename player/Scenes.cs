@@ -66,7 +66,7 @@ public static class Scenes
         spec.AddRange(new[] { "MainCamera=MainMenu ControllingCameraAspectScript Camera",
             "GameObjectAIList=MatchIDGetter", "GameObjectLiveList=MatchLiveIDGetter", "GameObjectTicket=OverRangeSelecter",
             "GameScriptsMatch=MatchGenerator DataGetter DataGetter2 DataGetter3 TicketScriptAI AutoGenerateScript AudioSource*3",
-            "-GameScripts=LiveMatchGenerator TournamentMatchGenerator", "TicketPanel=TicketPanelScript",
+            "GameScripts=LiveMatchGenerator TournamentMatchGenerator", "TicketPanel=TicketPanelScript",
             "VolumeSetting=VolumeSetting AudioSource", "-PanelActiveTickets=ActiveTickets", "-TicketViewScripts=TicketValidator",
             "-FinancesScript", "BGAnimation=BGAnimation SpriteRenderer", "-Ranger=IncrementDecrement", "-TournamentRangerPanel=TournamentRanger", "-submitter=Button", "-Trial", "-TimerNumberCricket" });
         foreach (int i in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13 })

@@ -144,7 +144,7 @@ public class GameServer
         {
             case "admin/Test/get_ai_matches": return MatchList("ai_matches.txt", 21, 19);
             case "admin/Test/get_live_matches":
-            case "Test/get_live_matches": return MatchList("live_matches.txt", 12, 10);  // the tournament list reads only [0]
+            case "Test/get_live_matches": return MatchList("live_matches.txt", 12, 10);  // the tournament list reads [0] and [1]
             case "results/in_app_purchase_packages": return string.Join("$$$", ReadList("packages.txt"));
 
             case "admin/results/email_reg_check":

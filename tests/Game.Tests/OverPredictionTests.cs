@@ -118,7 +118,7 @@ public class OverPredictionTests
     public void SubmittedPicksAreGradedAtTheEndOfTheirOvers()
     {
         Harness.Start("NewScene");
-        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1", "on GameScripts");
+        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1");
         foreach (string cell in new[] { "1/6", "4/1", "4/2", "4/3", "4/4", "5/1", "5/2", "5/3" })
         {
             Assert.False(Engine.FindAny("submitter").activeSelf);
@@ -150,7 +150,7 @@ public class OverPredictionTests
         Harness.Start("NewScene");
         Harness.Server.FeedPos["score:live1"] = 28; // the next ball is 4.3: the ticket starts at over 6, the match's last
         // The follower is shown before the match is picked; it follows the match picked when the ticket is submitted.
-        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "on GameScripts", "press Icon(Clone) 1");
+        Harness.Run("wait 2", "click MainMenu.CricketTambolaTicket9", "press Icon(Clone) 1");
         foreach (string cell in new[] { "1/1", "1/2", "1/3", "1/4", "1/5", "1/6", "2/7", "2/8", "2/9" })
             Harness.Run("click Over" + cell[0] + "/OverScript1.Button" + cell[2] + "Click", "click TournamentRanger.OkClicker");
 
