@@ -111,7 +111,7 @@ public class OverPredictionTests
         Harness.Run("press Icon(Clone) 2");
         Assert.EndsWith("/test/live_score/live2", GameManager.AIURL);
         Assert.True(GameManager.tournamentmode);
-        Assert.Contains("active", Harness.Run("show MatchTournamentIDGetter.Selectnoofrunsspanel"));
+        Assert.EndsWith("\nactive\n", Harness.Run("show MatchTournamentIDGetter.Selectnoofrunsspanel").Replace("\r", ""));
     }
 
     [Fact]
