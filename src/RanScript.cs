@@ -2639,271 +2639,298 @@ public class RanScript : MonoBehaviour
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos1val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos1val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos1val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos1val);
             but1selected = true;
             ButtonPos1.GetComponent<Image>().color = Color.green;
+            if (icon1exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val != 0 && !but27selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos27val);
             but27selected = true;
             ButtonPos27.GetComponent<Image>().color = Color.green;
+            if (icon27exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val != 0 && !but2selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos2val);
             but2selected = true;
             ButtonPos2.GetComponent<Image>().color = Color.green;
+            if (icon2exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val != 0 && !but26selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos26val);
             but26selected = true;
             ButtonPos26.GetComponent<Image>().color = Color.green;
+            if (icon26exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val != 0 && !but3selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos3val);
             but3selected = true;
             ButtonPos3.GetComponent<Image>().color = Color.green;
+            if (icon3exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val != 0 && !but25selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos25val);
             but25selected = true;
             ButtonPos25.GetComponent<Image>().color = Color.green;
+            if (icon25exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val != 0 && !but4selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos4val);
             but4selected = true;
             ButtonPos4.GetComponent<Image>().color = Color.green;
+            if (icon4exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val != 0 && !but24selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos24val);
             but24selected = true;
             ButtonPos24.GetComponent<Image>().color = Color.green;
+            if (icon24exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val != 0 && !but5selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos5val);
             but5selected = true;
             ButtonPos5.GetComponent<Image>().color = Color.green;
+            if (icon5exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val != 0 && !but23selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos23val);
             but23selected = true;
             ButtonPos23.GetComponent<Image>().color = Color.green;
+            if (icon23exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val != 0 && !but6selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos6val);
             but6selected = true;
             ButtonPos6.GetComponent<Image>().color = Color.green;
+            if (icon6exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val != 0 && !but22selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos22val);
             but22selected = true;
             ButtonPos22.GetComponent<Image>().color = Color.green;
+            if (icon22exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val != 0 && !but7selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos7val);
             but7selected = true;
             ButtonPos7.GetComponent<Image>().color = Color.green;
+            if (icon7exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val != 0 && !but21selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos21val);
             but21selected = true;
             ButtonPos21.GetComponent<Image>().color = Color.green;
+            if (icon21exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val != 0 && !but8selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos8val);
             but8selected = true;
             ButtonPos8.GetComponent<Image>().color = Color.green;
+            if (icon8exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val != 0 && !but20selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos20val);
             but20selected = true;
             ButtonPos20.GetComponent<Image>().color = Color.green;
+            if (icon20exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val != 0 && !but9selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos9val);
             but9selected = true;
             ButtonPos9.GetComponent<Image>().color = Color.green;
+            if (icon9exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val != 0 && !but19selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos19val);
             but19selected = true;
             ButtonPos19.GetComponent<Image>().color = Color.green;
+            if (icon19exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val != 0 && !but10selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos10val);
             but10selected = true;
             ButtonPos10.GetComponent<Image>().color = Color.green;
+            if (icon10exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val != 0 && !but18selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos18val);
             but18selected = true;
             ButtonPos18.GetComponent<Image>().color = Color.green;
+            if (icon18exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val != 0 && !but11selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos11val);
             but11selected = true;
             ButtonPos11.GetComponent<Image>().color = Color.green;
+            if (icon11exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val != 0 && !but17selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos17val);
             but17selected = true;
             ButtonPos17.GetComponent<Image>().color = Color.green;
+            if (icon17exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val != 0 && !but12selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos12val);
             but12selected = true;
             ButtonPos12.GetComponent<Image>().color = Color.green;
+            if (icon12exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val != 0 && !but16selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos16val);
             but16selected = true;
             ButtonPos16.GetComponent<Image>().color = Color.green;
+            if (icon16exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val != 0 && !but13selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos13val);
             but13selected = true;
             ButtonPos13.GetComponent<Image>().color = Color.green;
+            if (icon13exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val != 0 && !but15selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos15val);
             but15selected = true;
             ButtonPos15.GetComponent<Image>().color = Color.green;
+            if (icon15exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
         else if (GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val != 0 && !but14selected)
         {
             GameObject.Find("TimerNumber").GetComponent<TimerNumber>().temprand =
                 GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val;
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
-            GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().numberverifyer();
+            if (!GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew.Contains(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val)) GameObject.Find("TimerNumber").GetComponent<TimerNumber>().Numbersnew
                 .Add(GameObject.Find("ValueGenerator").GetComponent<ValueGenerator>().pos14val);
             but14selected = true;
             ButtonPos14.GetComponent<Image>().color = Color.green;
+            if (icon14exists) Scores.goldpowerscore += Scores.GoldPowerup;
         }
     }
 
