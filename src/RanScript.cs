@@ -1769,8 +1769,8 @@ public class RanScript : MonoBehaviour
 
     public void claim1popupclick()
     {
-        popup1Text.text = "Are you sure you want to claim Top Row";
         popuppanel1.gameObject.SetActive(false);
+        if (!GameControl.Firstrowallowed) return;
 
         claim1checker();
 
@@ -1821,13 +1821,15 @@ public class RanScript : MonoBehaviour
 
     public void claim1buttonclick()
     {
+        popup1Text.text = "Are you sure you want to claim Top Row";
         if (GameControl.Firstrowallowed) popuppanel1.gameObject.SetActive(true);
     }
 
     public void claim2popupclick()
     {
-        claim2checker();
         popuppanel2.gameObject.SetActive(false);
+        if (!GameControl.Secondrowallowed) return;
+        claim2checker();
 
         if (rowcheck2 == 5)
         {
@@ -1882,8 +1884,9 @@ public class RanScript : MonoBehaviour
 
     public void claim3popupclick()
     {
-        claim3checker();
         popuppanel3.gameObject.SetActive(false);
+        if (!GameControl.Thirdrowallowed) return;
+        claim3checker();
         if (rowcheck3 == 5)
         {
             bottomrowsound.Play();
@@ -1937,6 +1940,7 @@ public class RanScript : MonoBehaviour
     public void claim4popupclick()
     {
         popuppanel4.gameObject.SetActive(false);
+        if (!GameControl.Earlyallowed) return;
 
         claim4checker();
         if (earlycheck >= 5)
@@ -1992,6 +1996,7 @@ public class RanScript : MonoBehaviour
     public void claim5popupclick()
     {
         popuppanel5.gameObject.SetActive(false);
+        if (!GameControl.Cornersallowed) return;
 
         claim5checker();
         if (corners == 4)
@@ -2046,6 +2051,7 @@ public class RanScript : MonoBehaviour
     public void claim6popupclick()
     {
         popuppanel6.gameObject.SetActive(false);
+        if (!GameControl.Fullallowed) return;
 
         claim4checker();
         if (earlycheck == 15)
@@ -2128,6 +2134,7 @@ public class RanScript : MonoBehaviour
     public void claim7popupclick()
     {
         popuppanel7.gameObject.SetActive(false);
+        if (!GameControl.Jaldi7) return;
 
         claim4checker();
         if (earlycheck >= 7)
@@ -2183,6 +2190,7 @@ public class RanScript : MonoBehaviour
     public void claim8popupclick()
     {
         popuppanel8.gameObject.SetActive(false);
+        if (!GameControl.Jaldi10) return;
 
         claim4checker();
 
@@ -2240,6 +2248,7 @@ public class RanScript : MonoBehaviour
     public void claim9popupclick()
     {
         popuppanel9.gameObject.SetActive(false);
+        if (!GameControl.Twins1) return;
 
         claim1checker();
         claim2checker();
@@ -2300,6 +2309,7 @@ public class RanScript : MonoBehaviour
     public void claim10popupclick()
     {
         popuppanel10.gameObject.SetActive(false);
+        if (!GameControl.Twins2) return;
 
         claim2checker();
         claim3checker();
@@ -2360,6 +2370,7 @@ public class RanScript : MonoBehaviour
     public void claim11popupclick()
     {
         popuppanel11.gameObject.SetActive(false);
+        if (!GameControl.Twins3) return;
 
         claim1checker();
         claim3checker();
@@ -2420,6 +2431,7 @@ public class RanScript : MonoBehaviour
     public void claim12popupclick()
     {
         popuppanel12.gameObject.SetActive(false);
+        if (!GameControl.Odd) return;
 
         claim4checker();
 

@@ -2019,8 +2019,8 @@ public class RanScript2 : MonoBehaviour
 
     public void claim1popupclick()
     {
-        popup1Text.text = "Are you sure you want to claim Top Row";
         popuppanel1.gameObject.SetActive(false);
+        if (!GameControl.Firstrowallowed) return;
         claim1checker();
         if (rowcheck == 5)
         {
@@ -2066,6 +2066,7 @@ public class RanScript2 : MonoBehaviour
     {
         if (GameControl.Firstrowallowed == true)
         {
+            popup1Text.text = "Are you sure you want to claim Top Row";
             popuppanel1.gameObject.SetActive(true);
         }
         else
@@ -2079,8 +2080,9 @@ public class RanScript2 : MonoBehaviour
 
     public void claim2popupclick()
     {
-        claim2checker();
         popuppanel2.gameObject.SetActive(false);
+        if (!GameControl.Secondrowallowed) return;
+        claim2checker();
 
         if (rowcheck2 == 5)
         {
@@ -2140,8 +2142,9 @@ public class RanScript2 : MonoBehaviour
 
     public void claim3popupclick()
     {
-        claim3checker();
         popuppanel3.gameObject.SetActive(false);
+        if (!GameControl.Thirdrowallowed) return;
+        claim3checker();
 
         if (rowcheck3 == 5)
         {
@@ -2206,6 +2209,7 @@ public class RanScript2 : MonoBehaviour
     public void claim4popupclick()
     {
         popuppanel4.gameObject.SetActive(false);
+        if (!GameControl.Earlyallowed) return;
         claim4checker();
 
         if (earlycheck >= 5)
@@ -2264,6 +2268,7 @@ public class RanScript2 : MonoBehaviour
     public void claim5popupclick()
     {
         popuppanel5.gameObject.SetActive(false);
+        if (!GameControl.Cornersallowed) return;
         claim5checker();
         if (corners == 4)
         {
@@ -2323,6 +2328,7 @@ public class RanScript2 : MonoBehaviour
     public void claim6popupclick()
     {
         popuppanel6.gameObject.SetActive(false);
+        if (!GameControl.Fullallowed) return;
         claim4checker();
         if (earlycheck == 15)
         {
@@ -2409,6 +2415,7 @@ public class RanScript2 : MonoBehaviour
     public void claim7popupclick()
     {
         popuppanel7.gameObject.SetActive(false);
+        if (!GameControl.Jaldi7) return;
         claim4checker();
         if (earlycheck >= 7)
         {
@@ -2467,6 +2474,7 @@ public class RanScript2 : MonoBehaviour
     public void claim8popupclick()
     {
         popuppanel8.gameObject.SetActive(false);
+        if (!GameControl.Jaldi10) return;
         claim4checker();
         if (earlycheck >= 10)
         {
@@ -2526,6 +2534,7 @@ public class RanScript2 : MonoBehaviour
     public void claim9popupclick()
     {
         popuppanel9.gameObject.SetActive(false);
+        if (!GameControl.Twins1) return;
         claim1checker();
         claim2checker();
         if (rowcheck == 5 && rowcheck2 == 5)
@@ -2589,6 +2598,7 @@ public class RanScript2 : MonoBehaviour
     public void claim10popupclick()
     {
         popuppanel10.gameObject.SetActive(false);
+        if (!GameControl.Twins2) return;
         claim2checker();
         claim3checker();
         if (rowcheck2 == 5 && rowcheck3 == 5)
@@ -2652,6 +2662,7 @@ public class RanScript2 : MonoBehaviour
     public void claim11popupclick()
     {
         popuppanel11.gameObject.SetActive(false);
+        if (!GameControl.Twins3) return;
         claim1checker();
         claim3checker();
         if (rowcheck == 5 && rowcheck3 == 5)
@@ -2715,6 +2726,7 @@ public class RanScript2 : MonoBehaviour
     public void claim12popupclick()
     {
         popuppanel12.gameObject.SetActive(false);
+        if (!GameControl.Odd) return;
         claim4checker();
         if (earlycheck >= 8)
         {

@@ -1845,8 +1845,8 @@ public class RanScript3 : MonoBehaviour
 
     public void claim1popupclick()
     {
-        popup1Text.text = "Are you sure you want to claim Top Row";
         popuppanel1.gameObject.SetActive(false);
+        if (!GameControl.Firstrowallowed) return;
         claim1checker();
         if (rowcheck == 5)
         {
@@ -1889,6 +1889,7 @@ public class RanScript3 : MonoBehaviour
     {
         if (GameControl.Firstrowallowed)
         {
+            popup1Text.text = "Are you sure you want to claim Top Row";
             popuppanel1.gameObject.SetActive(true);
         }
         
@@ -1896,8 +1897,9 @@ public class RanScript3 : MonoBehaviour
 
     public void claim2popupclick()
     {
-        claim2checker();
         popuppanel2.gameObject.SetActive(false);
+        if (!GameControl.Secondrowallowed) return;
+        claim2checker();
 
         if (rowcheck2 == 5)
         {
@@ -1947,8 +1949,9 @@ public class RanScript3 : MonoBehaviour
     public void claim3popupclick()
     {
 
-        claim3checker();
         popuppanel3.gameObject.SetActive(false);
+        if (!GameControl.Thirdrowallowed) return;
+        claim3checker();
         if (rowcheck3 == 5)
         {
             bottomrowsound.Play();
@@ -1998,6 +2001,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel4.gameObject.SetActive(false);
+        if (!GameControl.Earlyallowed) return;
         claim4checker();
 
         if (earlycheck >= 5)
@@ -2047,6 +2051,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel5.gameObject.SetActive(false);
+        if (!GameControl.Cornersallowed) return;
         claim5checker();
 
         if (corners == 4)
@@ -2094,6 +2099,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel6.gameObject.SetActive(false);
+        if (!GameControl.Fullallowed) return;
         claim4checker();
 
         if (earlycheck == 15)
@@ -2176,6 +2182,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel7.gameObject.SetActive(false);
+        if (!GameControl.Jaldi7) return;
         claim4checker();
 
         if (earlycheck >= 7)
@@ -2225,6 +2232,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel8.gameObject.SetActive(false);
+        if (!GameControl.Jaldi10) return;
         claim4checker();
 
         if (earlycheck >= 10)
@@ -2273,6 +2281,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel9.gameObject.SetActive(false);
+        if (!GameControl.Twins1) return;
         claim1checker();
         claim2checker();
         if (rowcheck == 5 && rowcheck2 == 5)
@@ -2325,6 +2334,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel10.gameObject.SetActive(false);
+        if (!GameControl.Twins2) return;
         claim2checker();
         claim3checker();
         if (rowcheck2 == 5 && rowcheck3 == 5)
@@ -2377,6 +2387,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel11.gameObject.SetActive(false);
+        if (!GameControl.Twins3) return;
         claim1checker();
         claim3checker();
         if (rowcheck == 5 && rowcheck3 == 5)
@@ -2430,6 +2441,7 @@ public class RanScript3 : MonoBehaviour
 
     {
         popuppanel12.gameObject.SetActive(false);
+        if (!GameControl.Odd) return;
         claim4checker();
 
         if (earlycheck >= 8)

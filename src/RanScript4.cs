@@ -1867,8 +1867,8 @@ public class RanScript4 : MonoBehaviour {
 
     public void claim1popupclick()
     {
-        popup1Text.text = "Are you sure you want to claim Top Row";
         popuppanel1.gameObject.SetActive(false);
+        if (!GameControl.Firstrowallowed) return;
         claim1checker();
         if (rowcheck == 5)
         {
@@ -1898,6 +1898,7 @@ public class RanScript4 : MonoBehaviour {
     {
         if (GameControl.Firstrowallowed)
         {
+            popup1Text.text = "Are you sure you want to claim Top Row";
             popuppanel1.gameObject.SetActive(true);
         }
         
@@ -1905,8 +1906,9 @@ public class RanScript4 : MonoBehaviour {
 
     public void claim2popupclick()
     {
-        claim2checker();
         popuppanel2.gameObject.SetActive(false);
+        if (!GameControl.Secondrowallowed) return;
+        claim2checker();
         if (rowcheck2 == 5)
         {
             middletowsound.Play();
@@ -1941,8 +1943,9 @@ public class RanScript4 : MonoBehaviour {
     
     public void claim3popupclick()
     {
-        claim3checker();
         popuppanel3.gameObject.SetActive(false);
+        if (!GameControl.Thirdrowallowed) return;
+        claim3checker();
         if (rowcheck3 == 5)
         {
             bottomrowsound.Play();
@@ -1979,6 +1982,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim4popupclick()
     {
         popuppanel4.gameObject.SetActive(false);
+        if (!GameControl.Earlyallowed) return;
         claim4checker();
         if (earlycheck >= 5)
         {
@@ -2014,6 +2018,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim5popupclick()
     {
         popuppanel5.gameObject.SetActive(false);
+        if (!GameControl.Cornersallowed) return;
         claim5checker();
         if (corners == 4)
         {
@@ -2050,6 +2055,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim6popupclick()
     {
         popuppanel6.gameObject.SetActive(false);
+        if (!GameControl.Fullallowed) return;
         claim4checker();
         if (earlycheck == 15)
         {
@@ -2116,6 +2122,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim7popupclick()
     {
         popuppanel7.gameObject.SetActive(false);
+        if (!GameControl.Jaldi7) return;
         claim4checker();
         if (earlycheck >= 7)
         {
@@ -2152,6 +2159,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim8popupclick()
     {
         popuppanel8.gameObject.SetActive(false);
+        if (!GameControl.Jaldi10) return;
         claim4checker();
         if (earlycheck >= 10)
         {
@@ -2188,6 +2196,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim9popupclick()
     {
     popuppanel9.gameObject.SetActive(false);
+    if (!GameControl.Twins1) return;
     claim1checker();
     claim2checker();
         if (rowcheck == 5 && rowcheck2 == 5)
@@ -2227,6 +2236,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim10popupclick()
     {
         popuppanel10.gameObject.SetActive(false);
+        if (!GameControl.Twins2) return;
         claim2checker();
         claim3checker();
         if (rowcheck2 == 5 && rowcheck3 == 5)
@@ -2266,6 +2276,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim11popupclick()
     {
         popuppanel11.gameObject.SetActive(false);
+        if (!GameControl.Twins3) return;
         claim1checker();
         claim3checker();
         if (rowcheck == 5 && rowcheck3 == 5)
@@ -2305,6 +2316,7 @@ public class RanScript4 : MonoBehaviour {
     public void claim12popupclick()
     {
         popuppanel12.gameObject.SetActive(false);
+        if (!GameControl.Odd) return;
         claim4checker();
         if (earlycheck >= 8) 
         {
