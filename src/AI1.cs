@@ -1319,7 +1319,7 @@ public void positionverifier(int x)
 					AI.text = "Rohan Won the game";
 				}
 				AIWon_Text.gameObject.SetActive (true);
-				GameControl.Fullallowed = false;
+				GameControl.Firstrowallowed = GameControl.Secondrowallowed = GameControl.Thirdrowallowed = GameControl.Earlyallowed = GameControl.Cornersallowed = GameControl.Fullallowed = GameControl.Odd = GameControl.Jaldi7 = GameControl.Jaldi10 = GameControl.Twins1 = GameControl.Twins2 = GameControl.Twins3 = false;
 				FullScorePusher ();
 
 				Debug.Log (GameObject.Find ("Scores").GetComponent <Scores> ().AIScores [0] + "Total Scoreai1");

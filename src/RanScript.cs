@@ -2081,7 +2081,7 @@ public class RanScript : MonoBehaviour
 
             }
 
-            GameControl.Fullallowed = false;
+            GameControl.Firstrowallowed = GameControl.Secondrowallowed = GameControl.Thirdrowallowed = GameControl.Earlyallowed = GameControl.Cornersallowed = GameControl.Fullallowed = GameControl.Odd = GameControl.Jaldi7 = GameControl.Jaldi10 = GameControl.Twins1 = GameControl.Twins2 = GameControl.Twins3 = false;
             Debug.Log("PLAYER WON");
             Scores.fullscore += GameObject.Find("Scores").GetComponent<Scores>().FullClaimScore;
             Scores.playerscore = Scores.firstrowscore + Scores.secondrowscore + Scores.thirdrowscore +

@@ -2355,7 +2355,7 @@ public class RanScript2 : MonoBehaviour
             }
 
 
-            GameControl.Fullallowed = false;
+            GameControl.Firstrowallowed = GameControl.Secondrowallowed = GameControl.Thirdrowallowed = GameControl.Earlyallowed = GameControl.Cornersallowed = GameControl.Fullallowed = GameControl.Odd = GameControl.Jaldi7 = GameControl.Jaldi10 = GameControl.Twins1 = GameControl.Twins2 = GameControl.Twins3 = false;
             Debug.Log("PLAYER WON");
             Scores.fullscore = Scores.fullscore + GameObject.Find("Scores").GetComponent<Scores>().FullClaimScore;
             Scores.playerscore = Scores.firstrowscore + Scores.secondrowscore + Scores.thirdrowscore + Scores.early5score + Scores.cornerscore + Scores.fullscore + Scores.jaldi7score + Scores.jaldi10score + Scores.twins1score + Scores.twins2score + Scores.twins3score + Scores.oddscore + Scores.goldpowerscore;

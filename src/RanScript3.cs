@@ -2119,7 +2119,7 @@ public class RanScript3 : MonoBehaviour
 
             }
 
-            GameControl.Fullallowed = false;
+            GameControl.Firstrowallowed = GameControl.Secondrowallowed = GameControl.Thirdrowallowed = GameControl.Earlyallowed = GameControl.Cornersallowed = GameControl.Fullallowed = GameControl.Odd = GameControl.Jaldi7 = GameControl.Jaldi10 = GameControl.Twins1 = GameControl.Twins2 = GameControl.Twins3 = false;
             Debug.Log("PLAYER WON");
             Scores.fullscore += GameObject.Find("Scores").GetComponent<Scores>().FullClaimScore;
 

@@ -2064,7 +2064,7 @@ public class RanScript4 : MonoBehaviour {
             GameObject.Find("Canvas2").GetComponent<RanScript2>().ButtonFull.GetComponent<Image>().color = (Color.red);
             GameObject.Find("Canvas3").GetComponent<RanScript3>().ButtonFull.GetComponent<Image>().color = (Color.red);
             GameObject.Find("Canvas1").GetComponent<RanScript>().ButtonFull.GetComponent<Image>().color = (Color.red);
-            GameControl.Fullallowed = false;
+            GameControl.Firstrowallowed = GameControl.Secondrowallowed = GameControl.Thirdrowallowed = GameControl.Earlyallowed = GameControl.Cornersallowed = GameControl.Fullallowed = GameControl.Odd = GameControl.Jaldi7 = GameControl.Jaldi10 = GameControl.Twins1 = GameControl.Twins2 = GameControl.Twins3 = false;
             Debug.Log("PLAYER WON");
             Scores.fullscore = Scores.fullscore + GameObject.Find("Scores").GetComponent<Scores>().FullClaimScore;
             Scores.playerscore = (Scores.firstrowscore) + (Scores.secondrowscore) + (Scores.thirdrowscore) + (Scores.early5score) +
