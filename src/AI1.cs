@@ -22,6 +22,7 @@ class AI1: MonoBehaviour {
 	List<int> ColumnList7 = new List<int>();
 	List<int> ColumnList8 = new List<int>();
 	List<int> ColumnList9 = new List<int>();
+	List<int> FirstRowPositions, SecondRowPositions, ThirdRowPositions;
 	private AudioSource toprowsound,middletowsound,bottomrowsound,cornerssound,early5sound,fullhousesound,jaldi7sound,jaldi10sound,oddballsound,twinssound;
 	string response_url = "http://game-scores.example/admin/results/update_user_data";
 
@@ -72,6 +73,9 @@ void randompositiongenerator()
 	{
         //To get ticket from the position generator
 		GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().posrand1generate ();
+		FirstRowPositions = new List<int> (GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().FirstRowPositions);
+		SecondRowPositions = new List<int> (GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().SecondRowPositions);
+		ThirdRowPositions = new List<int> (GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().ThirdRowPositions);
 	}
 void assigningfunc()
 	{
@@ -729,136 +733,136 @@ public void claim5checker()
 public void claim121checker()
 	{
         //Claim121 checker
-		if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 5) {
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7 && GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+		if (FirstRowPositions [0] == 5) {
+			if (FirstRowPositions [2] == 7 && FirstRowPositions [4] == 9) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 4) {
+		} else if (FirstRowPositions [0] == 4) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
+			if (FirstRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
+			} else if (FirstRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 3) {
+		} else if (FirstRowPositions [0] == 3) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos3val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 5) {
+			if (FirstRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
+				if (FirstRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				} else if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
+			} else if (FirstRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
+			} else if (FirstRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 2) {
+		} else if (FirstRowPositions [0] == 2) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos2val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 4) {
+			if (FirstRowPositions [2] == 4) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 6) {
+				if (FirstRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
+				} else if (FirstRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				} else if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 5) {
+			} else if (FirstRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
+				if (FirstRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				} else if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
+			} else if (FirstRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
+			} else if (FirstRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 1) {
+		} else if (FirstRowPositions [0] == 1) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos1val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 3) {
+			if (FirstRowPositions [2] == 3) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos3val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 5) {
+				if (FirstRowPositions [4] == 5) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 6) {
+				} else if (FirstRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
+				} else if (FirstRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				} else if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 4) {
+			} else if (FirstRowPositions [2] == 4) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 6) {
+				if (FirstRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
+				} else if (FirstRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				} else if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 5) {
+			} else if (FirstRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
+				if (FirstRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				} else if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
+			} else if (FirstRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
+				if (FirstRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				} else if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
+			} else if (FirstRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
+				if (FirstRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
 				}
 			}
@@ -867,136 +871,136 @@ public void claim121checker()
 public void claim122checker()
 	{
         //Claim122 checker
-		if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 5) {
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7 && GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+		if (SecondRowPositions [0] == 5) {
+			if (SecondRowPositions [2] == 7 && SecondRowPositions [4] == 9) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 4) {
+		} else if (SecondRowPositions [0] == 4) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
+			if (SecondRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
+			} else if (SecondRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 3) {
+		} else if (SecondRowPositions [0] == 3) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos12val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 5) {
+			if (SecondRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
+				if (SecondRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				} else if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
+			} else if (SecondRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
+			} else if (SecondRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 2) {
+		} else if (SecondRowPositions [0] == 2) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos11val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 4) {
+			if (SecondRowPositions [2] == 4) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 6) {
+				if (SecondRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
+				} else if (SecondRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				} else if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 5) {
+			} else if (SecondRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
+				if (SecondRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				} else if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
+			} else if (SecondRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
+			} else if (SecondRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 1) {
+		} else if (SecondRowPositions [0] == 1) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos10val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 3) {
+			if (SecondRowPositions [2] == 3) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos12val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 5) {
+				if (SecondRowPositions [4] == 5) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 6) {
+				} else if (SecondRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
+				} else if (SecondRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				} else if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 4) {
+			} else if (SecondRowPositions [2] == 4) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 6) {
+				if (SecondRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
+				} else if (SecondRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				} else if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 5) {
+			} else if (SecondRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
+				if (SecondRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				} else if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
+			} else if (SecondRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
+				if (SecondRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				} else if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
+			} else if (SecondRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
+				if (SecondRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
 				}
 			}
@@ -1005,136 +1009,136 @@ public void claim122checker()
 public void claim123checker()
 	{
         //Claim123 checker
-		if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 5) {
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7 && GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+		if (ThirdRowPositions [0] == 5) {
+			if (ThirdRowPositions [2] == 7 && ThirdRowPositions [4] == 9) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 4) {
+		} else if (ThirdRowPositions [0] == 4) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
+			if (ThirdRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
+			} else if (ThirdRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 3) {
+		} else if (ThirdRowPositions [0] == 3) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos21val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 5) {
+			if (ThirdRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
+				if (ThirdRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				} else if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
+			} else if (ThirdRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
+			} else if (ThirdRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 2) {
+		} else if (ThirdRowPositions [0] == 2) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos20val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 4) {
+			if (ThirdRowPositions [2] == 4) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 6) {
+				if (ThirdRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
+				} else if (ThirdRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				} else if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 5) {
+			} else if (ThirdRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
+				if (ThirdRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				} else if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
+			} else if (ThirdRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
+			} else if (ThirdRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 1) {
+		} else if (ThirdRowPositions [0] == 1) {
 			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos19val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 3) {
+			if (ThirdRowPositions [2] == 3) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos21val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 5) {
+				if (ThirdRowPositions [4] == 5) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 6) {
+				} else if (ThirdRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
+				} else if (ThirdRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				} else if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 4) {
+			} else if (ThirdRowPositions [2] == 4) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 6) {
+				if (ThirdRowPositions [4] == 6) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
+				} else if (ThirdRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				} else if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 5) {
+			} else if (ThirdRowPositions [2] == 5) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
+				if (ThirdRowPositions [4] == 7) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				} else if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
+			} else if (ThirdRowPositions [2] == 6) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
+				if (ThirdRowPositions [4] == 8) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				} else if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
+			} else if (ThirdRowPositions [2] == 7) {
 				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
+				if (ThirdRowPositions [4] == 9) {
 					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
 				}
 			}

@@ -23,10 +23,13 @@ public class PositionGenerator2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing the row lists; a second call leaves ten entries in each.
+    /// Clears the row lists, then fills each with the five columns of the drawn layout.
     /// </summary>
     public void posrand1generate ()
     {
+        FirstRowPositions.Clear();
+        SecondRowPositions.Clear();
+        ThirdRowPositions.Clear();
         // The integer overload excludes 5, so posrand1 is 1 to 4 and one branch runs.
         posrand1 = Random.Range (1, 5);
 

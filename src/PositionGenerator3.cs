@@ -23,10 +23,13 @@ public class PositionGenerator3 : MonoBehaviour
     }
 
     /// <summary>
-    /// Row lists are only appended to, so two calls leave ten entries in each.
+    /// Clears the row lists, then fills each with the five columns of the drawn layout.
     /// </summary>
     public void posrand1generate ()
     {
+        FirstRowPositions.Clear();
+        SecondRowPositions.Clear();
+        ThirdRowPositions.Clear();
         // The upper bound 5 is excluded for integers, giving 1 to 4; one branch always runs.
         posrand1 = Random.Range (1, 5);
 

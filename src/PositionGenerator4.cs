@@ -23,10 +23,13 @@ public class PositionGenerator4 : MonoBehaviour
     }
 
     /// <summary>
-    /// Nothing clears the row lists here; a second call leaves ten entries in each.
+    /// Clears the row lists, then fills each with the five columns of the drawn layout.
     /// </summary>
     public void posrand1generate ()
     {
+        FirstRowPositions.Clear();
+        SecondRowPositions.Clear();
+        ThirdRowPositions.Clear();
         // With integers the bound 5 is exclusive, so posrand1 is 1 to 4 and one branch runs.
         posrand1 = Random.Range (1, 5);
 

@@ -23,10 +23,13 @@ public class PositionGenerators : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends to the row lists without clearing; after two calls each holds ten entries.
+    /// Clears the row lists, then fills each with the five columns of the drawn layout.
     /// </summary>
     public void posrand1generate ()
     {
+        FirstRowPositions.Clear();
+        SecondRowPositions.Clear();
+        ThirdRowPositions.Clear();
         // The integer overload excludes 5, so posrand1 falls in 1 to 4 and one branch runs.
         posrand1 = Random.Range (1, 5);
 
