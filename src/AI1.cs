@@ -735,135 +735,135 @@ public void claim121checker()
         //Claim121 checker
 		if (FirstRowPositions [0] == 5) {
 			if (FirstRowPositions [2] == 7 && FirstRowPositions [4] == 9) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+				positionverifier (pos5val);
+				positionverifier (pos7val);
+				positionverifier (pos9val);
 
 			}
 
 		} else if (FirstRowPositions [0] == 4) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
+			positionverifier (pos4val);
 			if (FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+				positionverifier (pos6val);
 				if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+				positionverifier (pos7val);
 				if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			}
 
 		} else if (FirstRowPositions [0] == 3) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos3val);
+			positionverifier (pos3val);
 			if (FirstRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
+				positionverifier (pos5val);
 				if (FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+					positionverifier (pos7val);
 				} else if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+				positionverifier (pos6val);
 				if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+				positionverifier (pos7val);
 				if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			}
 
 		} else if (FirstRowPositions [0] == 2) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos2val);
+			positionverifier (pos2val);
 			if (FirstRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
+				positionverifier (pos4val);
 				if (FirstRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+					positionverifier (pos6val);
 				} else if (FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+					positionverifier (pos7val);
 				} else if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
+				positionverifier (pos5val);
 				if (FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+					positionverifier (pos7val);
 				} else if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+				positionverifier (pos6val);
 				if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+				positionverifier (pos7val);
 				if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			}
 
 		} else if (FirstRowPositions [0] == 1) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos1val);
+			positionverifier (pos1val);
 			if (FirstRowPositions [2] == 3) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos3val);
+				positionverifier (pos3val);
 				if (FirstRowPositions [4] == 5) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
+					positionverifier (pos5val);
 				} else if (FirstRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+					positionverifier (pos6val);
 				} else if (FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+					positionverifier (pos7val);
 				} else if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
+				positionverifier (pos4val);
 				if (FirstRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+					positionverifier (pos6val);
 				} else if (FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+					positionverifier (pos7val);
 				} else if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
+				positionverifier (pos5val);
 				if (FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+					positionverifier (pos7val);
 				} else if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
+				positionverifier (pos6val);
 				if (FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
+					positionverifier (pos8val);
 				} else if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			} else if (FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
+				positionverifier (pos7val);
 				if (FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+					positionverifier (pos9val);
 				}
 			}
 		}
@@ -873,135 +873,135 @@ public void claim122checker()
         //Claim122 checker
 		if (SecondRowPositions [0] == 5) {
 			if (SecondRowPositions [2] == 7 && SecondRowPositions [4] == 9) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+				positionverifier (pos14val);
+				positionverifier (pos16val);
+				positionverifier (pos18val);
 
 			}
 
 		} else if (SecondRowPositions [0] == 4) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
+			positionverifier (pos13val);
 			if (SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+				positionverifier (pos15val);
 				if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+				positionverifier (pos16val);
 				if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			}
 
 		} else if (SecondRowPositions [0] == 3) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos12val);
+			positionverifier (pos12val);
 			if (SecondRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
+				positionverifier (pos14val);
 				if (SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+					positionverifier (pos16val);
 				} else if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+				positionverifier (pos15val);
 				if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+				positionverifier (pos16val);
 				if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			}
 
 		} else if (SecondRowPositions [0] == 2) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos11val);
+			positionverifier (pos11val);
 			if (SecondRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
+				positionverifier (pos13val);
 				if (SecondRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+					positionverifier (pos15val);
 				} else if (SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+					positionverifier (pos16val);
 				} else if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
+				positionverifier (pos14val);
 				if (SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+					positionverifier (pos16val);
 				} else if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+				positionverifier (pos15val);
 				if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+				positionverifier (pos16val);
 				if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			}
 
 		} else if (SecondRowPositions [0] == 1) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos10val);
+			positionverifier (pos10val);
 			if (SecondRowPositions [2] == 3) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos12val);
+				positionverifier (pos12val);
 				if (SecondRowPositions [4] == 5) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
+					positionverifier (pos14val);
 				} else if (SecondRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+					positionverifier (pos15val);
 				} else if (SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+					positionverifier (pos16val);
 				} else if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
+				positionverifier (pos13val);
 				if (SecondRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+					positionverifier (pos15val);
 				} else if (SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+					positionverifier (pos16val);
 				} else if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
+				positionverifier (pos14val);
 				if (SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+					positionverifier (pos16val);
 				} else if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
+				positionverifier (pos15val);
 				if (SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
+					positionverifier (pos17val);
 				} else if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			} else if (SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
+				positionverifier (pos16val);
 				if (SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+					positionverifier (pos18val);
 				}
 			}
 		}
@@ -1011,135 +1011,135 @@ public void claim123checker()
         //Claim123 checker
 		if (ThirdRowPositions [0] == 5) {
 			if (ThirdRowPositions [2] == 7 && ThirdRowPositions [4] == 9) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+				positionverifier (pos23val);
+				positionverifier (pos25val);
+				positionverifier (pos27val);
 
 			}
 
 		} else if (ThirdRowPositions [0] == 4) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
+			positionverifier (pos22val);
 			if (ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+				positionverifier (pos24val);
 				if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+				positionverifier (pos25val);
 				if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			}
 
 		} else if (ThirdRowPositions [0] == 3) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos21val);
+			positionverifier (pos21val);
 			if (ThirdRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
+				positionverifier (pos23val);
 				if (ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+					positionverifier (pos25val);
 				} else if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+				positionverifier (pos24val);
 				if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+				positionverifier (pos25val);
 				if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			}
 
 		} else if (ThirdRowPositions [0] == 2) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos20val);
+			positionverifier (pos20val);
 			if (ThirdRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
+				positionverifier (pos22val);
 				if (ThirdRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+					positionverifier (pos24val);
 				} else if (ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+					positionverifier (pos25val);
 				} else if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
+				positionverifier (pos23val);
 				if (ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+					positionverifier (pos25val);
 				} else if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+				positionverifier (pos24val);
 				if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+				positionverifier (pos25val);
 				if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			}
 
 		} else if (ThirdRowPositions [0] == 1) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos19val);
+			positionverifier (pos19val);
 			if (ThirdRowPositions [2] == 3) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos21val);
+				positionverifier (pos21val);
 				if (ThirdRowPositions [4] == 5) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
+					positionverifier (pos23val);
 				} else if (ThirdRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+					positionverifier (pos24val);
 				} else if (ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+					positionverifier (pos25val);
 				} else if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
+				positionverifier (pos22val);
 				if (ThirdRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+					positionverifier (pos24val);
 				} else if (ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+					positionverifier (pos25val);
 				} else if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
+				positionverifier (pos23val);
 				if (ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+					positionverifier (pos25val);
 				} else if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
+				positionverifier (pos24val);
 				if (ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
+					positionverifier (pos26val);
 				} else if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			} else if (ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
+				positionverifier (pos25val);
 				if (ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+					positionverifier (pos27val);
 				}
 			}
 		}
