@@ -1242,7 +1242,7 @@ public void positionverifier(int x)
 		}
 		if (GameControl.Earlyallowed == true) {
 			claim4checker();
-			if (earlycheck == 5) {
+			if (earlycheck >= 5) {
 				anim.SetBool ("popup", true);
 				early5sound.Play();
 				Invoke ("Popup", 6f);
