@@ -68,6 +68,20 @@ public class RegularTambolaTests
         }
     }
 
+    // Odd ball (eight marks): plays games until a ticket has eight marks while the claim is open (a computer player's odd
+    // ball needs nine particular numbers of its own, so it is seldom first). Returns the ticket.
+    static int EightMarks(int tickets)
+    {
+        for (int game = 0, t = -1; game < 10; game++)
+        {
+            Start(10000);
+            Buy("1", tickets);
+            if (Play(tickets, k => Marked(t = k) == 8 || !GameControl.Odd, powerups: false) && GameControl.Odd)
+                return t;
+        }
+        throw new Exception("ten games without it");
+    }
+
     [Fact]
     public void BuyTakesThePriceInGoldAndTooLittleGoldBuysNothing()
     {
@@ -120,11 +134,7 @@ public class RegularTambolaTests
     [Fact]
     public void RightClaimPaysAndColoursItsButtonOnEveryTicket()
     {
-        Start(10000);
-        Buy("1", 2);
-        // Odd ball (eight marks): the computer players' odd ball needs nine of ticket 1's numbers, so the user is first.
-        int t = -1;
-        Assert.True(Play(2, k => Marked(t = k) == 8, powerups: false));
+        int t = EightMarks(2);
         Harness.Run("click " + Tickets[t] + ".claim12buttonclick");
         Assert.True(Shown(Tickets[t] + ".popuppanel12"));
         Harness.Run("click " + Tickets[t] + ".claim12popupclick");
@@ -139,9 +149,7 @@ public class RegularTambolaTests
     [Fact]
     public void ComputerPlayersClaimAndOnesFullHouseEndsTheGameAndSendsTheWinnings()
     {
-        Start(10000);
-        Buy("1", 1);
-        Assert.True(Play(1, t => Marked(t) == 8, powerups: false));
+        EightMarks(1);
         Harness.Run("click RanScript.claim12buttonclick", "click RanScript.claim12popupclick");
         Assert.False(Play(1, t => false, powerups: false));
 
@@ -163,20 +171,86 @@ public class RegularTambolaTests
         Assert.Equal((0, 0), (Scores.oddscore, Scores.playerscore));
     }
 
-    // Four tickets, no power-ups (a power-up may call a number twice, which the claim checks then count twice); a computer
-    // player's full house can end a game first, then another is bought.
-    static int PlayGames(int claim, Func<int, bool> oneShort, Func<int, bool> done)
+    // The number power-up marks the first unmarked cell in the order 1, 27, 2, 26, ..., a corner: on each of four tickets it
+    // is left untapped, so only a power-up used while its number is called marks it. That number is counted once, a gold
+    // icon on it pays, and Four Corners is then right. A computer player's Four Corners can come first: another game.
+    [Fact]
+    public void NumberPowerUpOnACalledNumberCountsItOnceAndPaysItsGold()
     {
+        for (int game = 0, t = -1; game < 30; game++)
+        {
+            Start(100000);
+            Buy("1", 4);
+            var w = Enumerable.Range(0, 4).Select(k => new[] { 1, 27, 2, 26, 3, 25, 4, 24, 5, 23 }.First(Ticket(k).ContainsKey)).ToArray();
+            while (!Over && GameControl.Cornersallowed && (t = Enumerable.Range(0, 4).FirstOrDefault(k => Missing(5, k) == 0, -1)) < 0)
+            {
+                Harness.Run("wait 5");
+                for (int k = 0; k < 4; k++)
+                {
+                    foreach (int p in Ticket(k).Where(kv => kv.Key != w[k] && Called.Contains(kv.Value) && !Marked(k, kv.Key)).Select(kv => kv.Key))
+                        Harness.Run("click " + Tickets[k] + ".pos" + p + "buttonclick");
+                    if (Shown(Tickets[k] + ".powerupbutton") && Called.Contains(Ticket(k)[w[k]]))
+                        Harness.Run("click " + Tickets[k] + ".powerup");
+                }
+            }
+            if (Over || !GameControl.Cornersallowed)
+                continue;
+            Assert.Equal(Called.Distinct(), Called);
+            Assert.Equal(Scores.GoldPowerup * Enumerable.Range(0, 4).Sum(k => Ticket(k).Keys.Count(p => Marked(k, p) && (bool)Get(Tickets[k] + ".icon" + p + "exists"))), Scores.goldpowerscore);
+            Harness.Run("click " + Tickets[t] + ".claim5buttonclick", "click " + Tickets[t] + ".claim5popupclick");
+            Assert.False(Shown(Tickets[t] + ".boggyPanel"));
+            Assert.Equal(Get("Scores/Scores.FourCornersClaimScore"), Scores.cornerscore);
+            return;
+        }
+        throw new Exception("thirty games without it");
+    }
+
+    // The Early Five popup, opened while the claim is open and confirmed once a computer player took it, pays nothing.
+    [Fact]
+    public void ClaimTakenByAComputerPlayerMeanwhilePaysNothing()
+    {
+        Start(10000);
+        Buy("1", 1);
+        Harness.Run("click RanScript.claim4buttonclick");
+        Assert.True(Play(1, k => Marked(k) >= 5 && !GameControl.Earlyallowed, powerups: false));
+        Harness.Run("click RanScript.claim4popupclick");
+        Assert.False(Shown("Canvas1/RanScript.popuppanel4") || Shown("Canvas1/RanScript.boggyPanel"));
+        Assert.Equal((0, Color.red), (Scores.early5score, Colour("Canvas1/RanScript.ButtonEarly")));
+    }
+
+    // Each computer player draws its own layout, and takes Odd Ball (the first, third and fifth number of each of its rows)
+    // once those nine of its own numbers are called.
+    [Fact]
+    public void ComputerPlayersDrawTheirOwnLayoutsAndClaimOddBallByTheirOwnNumbers()
+    {
+        Start(10000);
+        Buy("1", 1);
+        var ai = new[] { "AIObject", "AIObject2", "AIObject3", "AIObject4", "AIObject5" }
+            .Select(n => Enumerable.Range(1, 27).Select(p => (int)Get(n + "/AI1.pos" + p + "val")).ToList()).ToList();
+        var layouts = ai.Select(v => string.Concat(v.Select(n => n == 0 ? 0 : 1))).Append(string.Concat(Enumerable.Range(1, 27).Select(p => Ticket(0).ContainsKey(p) ? 1 : 0)));
+        Assert.True(layouts.Distinct().Count() > 1);
+        var odd = ai.Select(v => Enumerable.Range(0, 3).SelectMany(r => v.Skip(9 * r).Take(9).Where(n => n != 0).Where((n, i) => i % 2 == 0)).ToList()).ToList();
+        while (!Over)
+        {
+            Assert.Equal(!odd.Any(o => o.All(Called.Contains)), GameControl.Odd);
+            Harness.Run("wait 5");
+        }
+    }
+
+    // Four tickets, with power-ups; a computer player can take the claim or end the game first, then another is bought.
+    static int PlayGames(int claim, string open, Func<int, bool> oneShort, Func<int, bool> done)
+    {
+        Func<bool> isOpen = () => (bool)typeof(GameControl).GetField(open).GetValue(null);
         for (int game = 0, t = -1; game < 20; game++)
         {
             Start(100000);
             Buy("1", 4);
-            if (!Play(4, k => oneShort(t = k), powerups: false))
+            if (!Play(4, k => oneShort(t = k) || !isOpen()) || !isOpen())
                 continue;
             Harness.Run("click " + Tickets[t] + ".claim" + claim + "buttonclick", "click " + Tickets[t] + ".claim" + claim + "popupclick");
             Assert.True(Shown(Tickets[t] + ".boggyPanel"));
             ((GameObject)Get(Tickets[t] + ".boggyPanel")).SetActive(false);
-            if (Play(4, k => done(t = k), powerups: false))
+            if (Play(4, k => done(t = k) || !isOpen()) && isOpen())
                 return t;
         }
         throw new Exception("twenty games without it");
@@ -185,26 +259,29 @@ public class RegularTambolaTests
     [Fact]
     public void UserFullHouseShowsTheWonPanelSendsTheWinningsAndOkGoesBack()
     {
-        int t = PlayGames(6, k => Marked(k) == 14, k => Marked(k) == 15);
+        int t = PlayGames(6, "Fullallowed", k => Marked(k) == 14, k => Marked(k) == 15);
         Assert.Equal(0, Scores.fullscore);
         Harness.Run("click " + Tickets[t] + ".claim6buttonclick", "click " + Tickets[t] + ".claim6popupclick", "wait 0.5");
         Assert.True(Shown(Tickets[t] + ".Player" + (t == 0 ? "" : (t + 1).ToString()) + "WonPanel"));
         Assert.Equal("Full House Score 3000", Text(Tickets[t] + ".fullhousescoretext"));
         Assert.Equal("You have won " + Scores.playerscore, Text(Tickets[t] + ".totalscoretext"));
         Assert.Equal(98000 + Scores.playerscore, Gold);
+        // Full House closes every claim: none opens after it.
+        Harness.Run(Enumerable.Range(1, 12).Select(c => "click " + Tickets[t] + ".claim" + c + "buttonclick").ToArray());
+        Assert.DoesNotContain(Enumerable.Range(1, 12), c => Shown(Tickets[t] + ".popuppanel" + c));
         Harness.Run("click RanScript.Okonclick");
         Assert.False(Engine.FindAny("Canvas1").activeSelf);
     }
 
     // Each claim is wrong one number short and right once its numbers are marked (full house: the test above).
     [Theory]
-    [InlineData(1, "firstrowscore", "FirstRowClaimScores")]
-    [InlineData(5, "cornerscore", "FourCornersClaimScore")]
-    [InlineData(4, "early5score", "Early5ClaimScore")]
-    public void ClaimIsWrongOneShortAndRightWhenMarked(int claim, string total, string prize)
+    [InlineData(1, "Firstrowallowed", "firstrowscore", "FirstRowClaimScores")]
+    [InlineData(5, "Cornersallowed", "cornerscore", "FourCornersClaimScore")]
+    [InlineData(4, "Earlyallowed", "early5score", "Early5ClaimScore")]
+    public void ClaimIsWrongOneShortAndRightWhenMarked(int claim, string open, string total, string prize)
     {
-        int t = PlayGames(claim, k => Missing(claim, k) == 1, k => Missing(claim, k) == 0);
-        Harness.Run("click " + Tickets[t] + ".claim" + claim + "popupclick");
+        int t = PlayGames(claim, open, k => Missing(claim, k) == 1, k => Missing(claim, k) == 0);
+        Harness.Run("click " + Tickets[t] + ".claim" + claim + "buttonclick", "click " + Tickets[t] + ".claim" + claim + "popupclick");
         Assert.False(Shown(Tickets[t] + ".boggyPanel"));
         Assert.Equal(Get("Scores/Scores." + prize), typeof(Scores).GetField(total).GetValue(null));
     }
