@@ -22,6 +22,7 @@ class AI1: MonoBehaviour {
 	List<int> ColumnList7 = new List<int>();
 	List<int> ColumnList8 = new List<int>();
 	List<int> ColumnList9 = new List<int>();
+	List<int> FirstRowPositions, SecondRowPositions, ThirdRowPositions;
 	private AudioSource toprowsound,middletowsound,bottomrowsound,cornerssound,early5sound,fullhousesound,jaldi7sound,jaldi10sound,oddballsound,twinssound;
 	string response_url = "http://game-scores.example/admin/results/update_user_data";
 
@@ -72,6 +73,9 @@ void randompositiongenerator()
 	{
         //To get ticket from the position generator
 		GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().posrand1generate ();
+		FirstRowPositions = new List<int> (GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().FirstRowPositions);
+		SecondRowPositions = new List<int> (GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().SecondRowPositions);
+		ThirdRowPositions = new List<int> (GameObject.Find ("PositionGenerator").GetComponent <PositionGenerators> ().ThirdRowPositions);
 	}
 void assigningfunc()
 	{
@@ -729,137 +733,137 @@ public void claim5checker()
 public void claim121checker()
 	{
         //Claim121 checker
-		if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 5) {
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7 && GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+		if (FirstRowPositions [0] == 5) {
+			if (FirstRowPositions [2] == 7 && FirstRowPositions [4] == 9) {
+				positionverifier (pos5val);
+				positionverifier (pos7val);
+				positionverifier (pos9val);
 
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 4) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+		} else if (FirstRowPositions [0] == 4) {
+			positionverifier (pos4val);
+			if (FirstRowPositions [2] == 6) {
+				positionverifier (pos6val);
+				if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
-				}
-			}
-
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 3) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos3val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			} else if (FirstRowPositions [2] == 7) {
+				positionverifier (pos7val);
+				if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 2) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos2val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+		} else if (FirstRowPositions [0] == 3) {
+			positionverifier (pos3val);
+			if (FirstRowPositions [2] == 5) {
+				positionverifier (pos5val);
+				if (FirstRowPositions [4] == 7) {
+					positionverifier (pos7val);
+				} else if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			} else if (FirstRowPositions [2] == 6) {
+				positionverifier (pos6val);
+				if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			} else if (FirstRowPositions [2] == 7) {
+				positionverifier (pos7val);
+				if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [0] == 1) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos1val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 3) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos3val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 5) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+		} else if (FirstRowPositions [0] == 2) {
+			positionverifier (pos2val);
+			if (FirstRowPositions [2] == 4) {
+				positionverifier (pos4val);
+				if (FirstRowPositions [4] == 6) {
+					positionverifier (pos6val);
+				} else if (FirstRowPositions [4] == 7) {
+					positionverifier (pos7val);
+				} else if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos4val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			} else if (FirstRowPositions [2] == 5) {
+				positionverifier (pos5val);
+				if (FirstRowPositions [4] == 7) {
+					positionverifier (pos7val);
+				} else if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos5val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			} else if (FirstRowPositions [2] == 6) {
+				positionverifier (pos6val);
+				if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos6val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos8val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			} else if (FirstRowPositions [2] == 7) {
+				positionverifier (pos7val);
+				if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos7val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().FirstRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos9val);
+			}
+
+		} else if (FirstRowPositions [0] == 1) {
+			positionverifier (pos1val);
+			if (FirstRowPositions [2] == 3) {
+				positionverifier (pos3val);
+				if (FirstRowPositions [4] == 5) {
+					positionverifier (pos5val);
+				} else if (FirstRowPositions [4] == 6) {
+					positionverifier (pos6val);
+				} else if (FirstRowPositions [4] == 7) {
+					positionverifier (pos7val);
+				} else if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
+				}
+			} else if (FirstRowPositions [2] == 4) {
+				positionverifier (pos4val);
+				if (FirstRowPositions [4] == 6) {
+					positionverifier (pos6val);
+				} else if (FirstRowPositions [4] == 7) {
+					positionverifier (pos7val);
+				} else if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
+				}
+			} else if (FirstRowPositions [2] == 5) {
+				positionverifier (pos5val);
+				if (FirstRowPositions [4] == 7) {
+					positionverifier (pos7val);
+				} else if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
+				}
+			} else if (FirstRowPositions [2] == 6) {
+				positionverifier (pos6val);
+				if (FirstRowPositions [4] == 8) {
+					positionverifier (pos8val);
+				} else if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
+				}
+			} else if (FirstRowPositions [2] == 7) {
+				positionverifier (pos7val);
+				if (FirstRowPositions [4] == 9) {
+					positionverifier (pos9val);
 				}
 			}
 		}
@@ -867,137 +871,137 @@ public void claim121checker()
 public void claim122checker()
 	{
         //Claim122 checker
-		if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 5) {
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7 && GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+		if (SecondRowPositions [0] == 5) {
+			if (SecondRowPositions [2] == 7 && SecondRowPositions [4] == 9) {
+				positionverifier (pos14val);
+				positionverifier (pos16val);
+				positionverifier (pos18val);
 
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 4) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+		} else if (SecondRowPositions [0] == 4) {
+			positionverifier (pos13val);
+			if (SecondRowPositions [2] == 6) {
+				positionverifier (pos15val);
+				if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
-				}
-			}
-
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 3) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos12val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			} else if (SecondRowPositions [2] == 7) {
+				positionverifier (pos16val);
+				if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 2) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos11val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+		} else if (SecondRowPositions [0] == 3) {
+			positionverifier (pos12val);
+			if (SecondRowPositions [2] == 5) {
+				positionverifier (pos14val);
+				if (SecondRowPositions [4] == 7) {
+					positionverifier (pos16val);
+				} else if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			} else if (SecondRowPositions [2] == 6) {
+				positionverifier (pos15val);
+				if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			} else if (SecondRowPositions [2] == 7) {
+				positionverifier (pos16val);
+				if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [0] == 1) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos10val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 3) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos12val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 5) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+		} else if (SecondRowPositions [0] == 2) {
+			positionverifier (pos11val);
+			if (SecondRowPositions [2] == 4) {
+				positionverifier (pos13val);
+				if (SecondRowPositions [4] == 6) {
+					positionverifier (pos15val);
+				} else if (SecondRowPositions [4] == 7) {
+					positionverifier (pos16val);
+				} else if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos13val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			} else if (SecondRowPositions [2] == 5) {
+				positionverifier (pos14val);
+				if (SecondRowPositions [4] == 7) {
+					positionverifier (pos16val);
+				} else if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos14val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			} else if (SecondRowPositions [2] == 6) {
+				positionverifier (pos15val);
+				if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos15val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos17val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			} else if (SecondRowPositions [2] == 7) {
+				positionverifier (pos16val);
+				if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos16val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().SecondRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos18val);
+			}
+
+		} else if (SecondRowPositions [0] == 1) {
+			positionverifier (pos10val);
+			if (SecondRowPositions [2] == 3) {
+				positionverifier (pos12val);
+				if (SecondRowPositions [4] == 5) {
+					positionverifier (pos14val);
+				} else if (SecondRowPositions [4] == 6) {
+					positionverifier (pos15val);
+				} else if (SecondRowPositions [4] == 7) {
+					positionverifier (pos16val);
+				} else if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
+				}
+			} else if (SecondRowPositions [2] == 4) {
+				positionverifier (pos13val);
+				if (SecondRowPositions [4] == 6) {
+					positionverifier (pos15val);
+				} else if (SecondRowPositions [4] == 7) {
+					positionverifier (pos16val);
+				} else if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
+				}
+			} else if (SecondRowPositions [2] == 5) {
+				positionverifier (pos14val);
+				if (SecondRowPositions [4] == 7) {
+					positionverifier (pos16val);
+				} else if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
+				}
+			} else if (SecondRowPositions [2] == 6) {
+				positionverifier (pos15val);
+				if (SecondRowPositions [4] == 8) {
+					positionverifier (pos17val);
+				} else if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
+				}
+			} else if (SecondRowPositions [2] == 7) {
+				positionverifier (pos16val);
+				if (SecondRowPositions [4] == 9) {
+					positionverifier (pos18val);
 				}
 			}
 		}
@@ -1005,137 +1009,137 @@ public void claim122checker()
 public void claim123checker()
 	{
         //Claim123 checker
-		if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 5) {
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7 && GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+		if (ThirdRowPositions [0] == 5) {
+			if (ThirdRowPositions [2] == 7 && ThirdRowPositions [4] == 9) {
+				positionverifier (pos23val);
+				positionverifier (pos25val);
+				positionverifier (pos27val);
 
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 4) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+		} else if (ThirdRowPositions [0] == 4) {
+			positionverifier (pos22val);
+			if (ThirdRowPositions [2] == 6) {
+				positionverifier (pos24val);
+				if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
-				}
-			}
-
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 3) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos21val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			} else if (ThirdRowPositions [2] == 7) {
+				positionverifier (pos25val);
+				if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 2) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos20val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+		} else if (ThirdRowPositions [0] == 3) {
+			positionverifier (pos21val);
+			if (ThirdRowPositions [2] == 5) {
+				positionverifier (pos23val);
+				if (ThirdRowPositions [4] == 7) {
+					positionverifier (pos25val);
+				} else if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			} else if (ThirdRowPositions [2] == 6) {
+				positionverifier (pos24val);
+				if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
-				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			} else if (ThirdRowPositions [2] == 7) {
+				positionverifier (pos25val);
+				if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
 			}
 
-		} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [0] == 1) {
-			positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos19val);
-			if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 3) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos21val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 5) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+		} else if (ThirdRowPositions [0] == 2) {
+			positionverifier (pos20val);
+			if (ThirdRowPositions [2] == 4) {
+				positionverifier (pos22val);
+				if (ThirdRowPositions [4] == 6) {
+					positionverifier (pos24val);
+				} else if (ThirdRowPositions [4] == 7) {
+					positionverifier (pos25val);
+				} else if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 4) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos22val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 6) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			} else if (ThirdRowPositions [2] == 5) {
+				positionverifier (pos23val);
+				if (ThirdRowPositions [4] == 7) {
+					positionverifier (pos25val);
+				} else if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 5) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos23val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 7) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			} else if (ThirdRowPositions [2] == 6) {
+				positionverifier (pos24val);
+				if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 6) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos24val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 8) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos26val);
-				} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			} else if (ThirdRowPositions [2] == 7) {
+				positionverifier (pos25val);
+				if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
-			} else if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [2] == 7) {
-				positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos25val);
-				if (GameObject.Find ("PositionGenerator").GetComponent<PositionGenerators> ().ThirdRowPositions [4] == 9) {
-					positionverifier (GameObject.Find ("ValueGenerator").GetComponent<ValueGenerator> ().pos27val);
+			}
+
+		} else if (ThirdRowPositions [0] == 1) {
+			positionverifier (pos19val);
+			if (ThirdRowPositions [2] == 3) {
+				positionverifier (pos21val);
+				if (ThirdRowPositions [4] == 5) {
+					positionverifier (pos23val);
+				} else if (ThirdRowPositions [4] == 6) {
+					positionverifier (pos24val);
+				} else if (ThirdRowPositions [4] == 7) {
+					positionverifier (pos25val);
+				} else if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
+				}
+			} else if (ThirdRowPositions [2] == 4) {
+				positionverifier (pos22val);
+				if (ThirdRowPositions [4] == 6) {
+					positionverifier (pos24val);
+				} else if (ThirdRowPositions [4] == 7) {
+					positionverifier (pos25val);
+				} else if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
+				}
+			} else if (ThirdRowPositions [2] == 5) {
+				positionverifier (pos23val);
+				if (ThirdRowPositions [4] == 7) {
+					positionverifier (pos25val);
+				} else if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
+				}
+			} else if (ThirdRowPositions [2] == 6) {
+				positionverifier (pos24val);
+				if (ThirdRowPositions [4] == 8) {
+					positionverifier (pos26val);
+				} else if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
+				}
+			} else if (ThirdRowPositions [2] == 7) {
+				positionverifier (pos25val);
+				if (ThirdRowPositions [4] == 9) {
+					positionverifier (pos27val);
 				}
 			}
 		}
@@ -1238,7 +1242,7 @@ public void positionverifier(int x)
 		}
 		if (GameControl.Earlyallowed == true) {
 			claim4checker();
-			if (earlycheck == 5) {
+			if (earlycheck >= 5) {
 				anim.SetBool ("popup", true);
 				early5sound.Play();
 				Invoke ("Popup", 6f);
@@ -1319,7 +1323,7 @@ public void positionverifier(int x)
 					AI.text = "Rohan Won the game";
 				}
 				AIWon_Text.gameObject.SetActive (true);
-				GameControl.Fullallowed = false;
+				GameControl.Firstrowallowed = GameControl.Secondrowallowed = GameControl.Thirdrowallowed = GameControl.Earlyallowed = GameControl.Cornersallowed = GameControl.Fullallowed = GameControl.Odd = GameControl.Jaldi7 = GameControl.Jaldi10 = GameControl.Twins1 = GameControl.Twins2 = GameControl.Twins3 = false;
 				FullScorePusher ();
 
 				Debug.Log (GameObject.Find ("Scores").GetComponent <Scores> ().AIScores [0] + "Total Scoreai1");
