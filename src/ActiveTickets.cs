@@ -116,6 +116,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker1View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[0].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -130,6 +131,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker2View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[1].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -143,6 +145,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker3View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[2].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -156,6 +159,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker4View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[3].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -169,6 +173,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker5View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[4].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -182,6 +187,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker6View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[5].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -195,6 +201,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker7View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[6].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -208,6 +215,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker8View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[7].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -221,6 +229,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker9View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[8].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{
@@ -234,6 +243,7 @@ public class ActiveTickets : MonoBehaviour
 	public void ButtonClicker10View()
 	{
 		ViewTicketEvent();
+		ticketdetails.Clear();
 		string[] splitticketdetails = GameManager.ActiveTickets[9].Split(new string[] { "@" }, System.StringSplitOptions.None);
 		for (int t = 0; t < splitticketdetails.Length; t++)
 		{

@@ -19,7 +19,6 @@ public class SaveAndLoad : MonoBehaviour {
     {
      	PlayerLogin loginPlayer = new PlayerLogin ();
 		loginPlayer.username = GameManager.templogin;
-		loginPlayer.password = GameManager.temppass;
 		loginPlayer.fbid = GameManager.tempfbid;
 		loginPlayer.userfirstname = GameManager.tempuserfirstname;
 		loginPlayer.useremail = GameManager.tempuseremail;

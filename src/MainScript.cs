@@ -15,9 +15,9 @@ public class MainScript : MonoBehaviour
         // start at 1.
         for (int i = 0; i < GameManager.defaultrows; i++)
         {
-            CreateOver.OverCreator(OverPrefab,OversPanel);
+            GameObject newover = CreateOver.OverCreator(OverPrefab,OversPanel);
             GameManager.Overs.Add(i);
-            GameManager.OverObjects.Add(OverPrefab);
+            GameManager.OverObjects.Add(newover);
             Debug.Log(GameManager.OverObjects[i]);
         }
     }

@@ -55,6 +55,15 @@ public class ActiveTicketsTests
         Assert.Equal("Complete", List.status1.text);
     }
 
+    // A second View, before the first was closed, opens the second ticket.
+    [Fact]
+    public void SecondViewOpensItsOwnTicket()
+    {
+        Open(("ai1", "ai", Chowkah12, "gold", 500), ("ai2", "live", Active15, "coins", 6));
+        Harness.Run("click ActiveTickets.ButtonClicker1View", "click ActiveTickets.ButtonClicker2View", "wait 1");
+        Assert.Equal(new[] { "2", "15", "ai2" }, new[] { GameManager.claimingticketid, GameManager.savednocells.ToString(), List.MatchNameText.text });
+    }
+
     [Fact]
     public void ClaimGradesTheTicketAndCreditsThePrize()
     {

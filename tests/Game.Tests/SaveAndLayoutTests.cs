@@ -16,7 +16,8 @@ public class SaveAndLayoutTests
         SaveAndLoad.Save();
         GameManager.templogin = GameManager.temppass = GameManager.tempuseremail = "";
         SaveAndLoad.Load();
-        Assert.Equal(new[] { "ravi", "secret", "ravi@mail.example" }, new[] { GameManager.templogin, GameManager.temppass, GameManager.tempuseremail });
+        Assert.Equal(new[] { "ravi", "ravi@mail.example" }, new[] { GameManager.templogin, GameManager.tempuseremail });
+        Assert.DoesNotContain("secret", File.ReadAllText(Path.Combine(dir, "playerLogin.dat")));
 
         File.WriteAllText(Path.Combine(dir, "playerLogin.dat"), "{not json");
         GameManager.templogin = "other";
